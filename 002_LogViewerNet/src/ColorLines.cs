@@ -207,13 +207,13 @@ namespace LogViewer.Net
 
         /// <summary>
         /// Rebuilds the list sorted by Index and renumbers it from 0. It looks up each index from 0
-        /// to Count-1, so an item whose Index is not in that range is dropped.
+        /// up until every item is found, so a gap left by a removed item is closed.
         /// </summary>
         public void ReOrder()
         {
             List<ColorLineInfo> lst = new List<ColorLineInfo>();
             int newIndex = 0;
-            for (int i = 0; i < this.Count;i++)
+            for (int i = 0; lst.Count < this.Count;i++)
             {
                 ColorLineInfo c = __GetItemByIndex(i);              
                 if (c != null)
@@ -249,8 +249,7 @@ namespace LogViewer.Net
         }
 
         /// <summary>
-        /// After Remove, the Index values have a gap; ReOrder would drop the last item unless each
-        /// step finds a match, so it relies on the renumbering of the lookup.
+        /// After Remove, the Index values have a gap, which ReOrder closes.
         /// </summary>
         public void Delete(ColorLineInfo c)
         {

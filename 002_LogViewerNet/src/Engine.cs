@@ -383,7 +383,7 @@ namespace LogViewer.Net
                 // The timestamp prefix keeps repeated archives apart. Two archives made in the
                 // same second get the same name, and File.Copy then throws because it does not
                 // overwrite.
-                archivedFileName = String.Format("{0}\\{1}{2}", _Options.ArchivePath, archivingSuffix, f.Name);
+                archivedFileName = String.Format("{0}/{1}{2}", _Options.ArchivePath, archivingSuffix, f.Name);
 
                 if (_Options.ArchiveAsZip)
                 {

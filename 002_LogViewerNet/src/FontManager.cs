@@ -38,7 +38,10 @@ namespace LogViewer.Net
                         _PrivateFontCollection = new PrivateFontCollection();
                         _PrivateFontCollection.AddFontFile(_Options.FontFile);                        
                         // Only the file's first family is used.
-                        _Font = new Font(_PrivateFontCollection.Families[0], _Options.FontSize);
+                        FontFamily family = _PrivateFontCollection.Families[0];
+                        // Mono's libgdiplus draws with a private family but cannot measure it (Font.Height
+                        // fails), so under Mono the font is taken from the installed family of that name.
+                        _Font = Type.GetType("Mono.Runtime") == null ? new Font(family, _Options.FontSize) : new Font(family.Name, _Options.FontSize);
                         
                     }
                     return _Font;

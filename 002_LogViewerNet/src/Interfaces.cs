@@ -12,6 +12,8 @@ namespace LogViewer.Net {
 
   public delegate bool GetUserCancelStatus();
 
+  public delegate void OnShowUserInfoDelegate(string userInfo);
+
   internal delegate void MessageEventHandler(object Sender, ref Message msg, ref bool Handled);
 
   #region FileChangeDetected

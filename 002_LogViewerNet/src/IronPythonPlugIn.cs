@@ -15,6 +15,11 @@ namespace LogViewer.Net
 {
     public partial class IronPythonPlugIn : IlvPlugin, IDisposable
     {
+        private ScriptEngine _IronPythonEngine;
+        private ScriptRuntime _IronPythonRunTime;
+        private ScriptScope _IronPythonScope;
+        private ScriptSource _IronPythonSource;
+        private ObjectOperations _IronPythonOperation;
         private object _IronPythonPlugInClass;
         private object _IronPythonPlugInInstance;
         public string FileName;

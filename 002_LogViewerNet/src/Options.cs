@@ -96,7 +96,7 @@ namespace LogViewer.Net
                 hValue=GetStringValue(fi.GetValue(this));
                 strValue=this.m_objIniFile.GetVar(fi.Name,hValue==null?"":hValue.ToString());
                 objValue=null;
-                if (UTILS.ChangeType(strValue, fi.FieldType, out objValue))
+                if (UTILS.ChangeType(strValue, fi.FieldType, ref objValue))
                 {
                     fi.SetValue(this, objValue);
                 }
@@ -250,7 +250,7 @@ namespace LogViewer.Net
                         case "TextBox":
                             strValue=c.Text;
                             objValue=null;
-                            if (UTILS.ChangeType(strValue, fi.FieldType, out objValue))
+                            if (UTILS.ChangeType(strValue, fi.FieldType, ref objValue))
                             {
                                 fi.SetValue(this, objValue);
                             }
@@ -383,15 +383,15 @@ namespace LogViewer.Net
                 // font for bold.
                 if (this.FontName.Contains("Fixedsys500c"))
                 {
-                    ss = string.Format("{0}\\Font\\Fixedsys500c.ttf", DataPath);
+                    ss = string.Format("{0}/Font/Fixedsys500c.ttf", DataPath);
                 }
                 else if (this.FontName.Contains("DejaVuSansMono-Bold"))
                 {
-                    ss = string.Format("{0}\\Font\\DejaVuSansMono-Bold.ttf", DataPath);
+                    ss = string.Format("{0}/Font/DejaVuSansMono-Bold.ttf", DataPath);
                 }
                 else if (this.FontName.Contains("DejaVuSansMono"))
                 {
-                    ss = string.Format("{0}\\Font\\DejaVuSansMono.ttf", DataPath);
+                    ss = string.Format("{0}/Font/DejaVuSansMono.ttf", DataPath);
                 }
                 else
                 {
@@ -468,7 +468,7 @@ namespace LogViewer.Net
         }
         public void OpenWebSite()
         {
-            LogViewer.Net.Utils.UTILS.ExecFile(this.WEBSITE_URL);
+            UTILS.ExecFile(this.WEBSITE_URL);
         }
         public void EmailComment()
         {
@@ -512,7 +512,7 @@ namespace LogViewer.Net
         {
             get
             {
-                string fileName = DataPath + @"\LogViewer.net.colors.xml";
+                string fileName = DataPath + "/LogViewer.net.colors.xml";
                 return fileName;
             }
         }
@@ -596,7 +596,7 @@ namespace LogViewer.Net
             get
             {
                 // Reading this property creates the folder under APPDATA if it is missing.
-                string dataPath = string.Format("{0}\\{1}", Environment.GetEnvironmentVariable("APPDATA"), Application.ProductName);
+                string dataPath = string.Format("{0}/{1}", Environment.GetEnvironmentVariable("APPDATA"), Application.ProductName);
                 return CreateDir(dataPath);
             }
         }
@@ -605,7 +605,7 @@ namespace LogViewer.Net
         {
             get
             {
-                string dataPath = DataPath + "\\Font";
+                string dataPath = DataPath + "/Font";
                 return CreateDir(dataPath);
             }
         }
@@ -614,7 +614,7 @@ namespace LogViewer.Net
         {
             get
             {
-                string dataPath = DataPath + "\\Filters";
+                string dataPath = DataPath + "/Filters";
                 return CreateDir(dataPath);
             }
         }
@@ -623,8 +623,8 @@ namespace LogViewer.Net
         {
             get
             {
-                CreateDir(COptions.DataPath + "\\Font");
-                string ss = string.Format("{0}\\Font\\Fixedsys500c_ttf_COPYING_license.txt", COptions.DataPath);
+                CreateDir(COptions.DataPath + "/Font");
+                string ss = string.Format("{0}/Font/Fixedsys500c_ttf_COPYING_license.txt", COptions.DataPath);
                 return ss;
             }
         }
@@ -633,7 +633,7 @@ namespace LogViewer.Net
         {
             get
             {
-                string dataPath = DataPath + "\\PlugIns";
+                string dataPath = DataPath + "/PlugIns";
                 return CreateDir(dataPath);
             }
         }
@@ -652,7 +652,7 @@ namespace LogViewer.Net
             get
             {
                 string dataPath = DataPath;
-                return dataPath + "\\Options.ini";
+                return dataPath + "/Options.ini";
             }
         }
 

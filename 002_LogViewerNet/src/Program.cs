@@ -24,7 +24,7 @@ namespace LogViewer.Net
             Application.SetCompatibleTextRenderingDefault(false);
 
             AddDebugMessage("*** STARTING ***");
-            Application.Run(new frmMDI());
+            Application.Run(new frmMDI(_cmd));
         }
     }
 }

@@ -2,6 +2,7 @@ namespace LogViewer.Net {
   using System;
   using System.Diagnostics;
   using System.Drawing;
+  using LogViewer.Net.Utils;
 
   /// <summary>
   /// Draws lines into an off-screen bitmap, then copies it to the target in one step. The order is

@@ -1,6 +1,12 @@
-namespace LogViewer.Net {
+namespace LogViewer.Net.Utils {
 	using System;
 	using System.Windows.Forms;
+
+	public enum SelectionType {
+		NONE,
+		ONE_LINE,
+		MULTI_LINE
+	}
 
 	/// <summary>
 	/// Tracks either one line with a column range or a span of whole lines; -1 in any field means

@@ -1056,9 +1056,7 @@ namespace LogViewer.Net
 			{
 				if(myChangeType.IsEnum)
 				{
-					// Every enum value is cast to lvFilterMatchType. An enum of any other type
-					// fails the cast and the method returns false.
-					newValue = (lvFilterMatchType)Enum.Parse(myChangeType, value.ToString(), true);
+					newValue = Enum.Parse(myChangeType, value.ToString(), true);
 				}
 				else if(myChangeType.FullName == "System.Drawing.Color")
 				{
@@ -1098,7 +1096,7 @@ namespace LogViewer.Net
 				// The whole URL becomes the file name in %TEMP%, with invalid characters turned
 				// into '_'. Two fetches of the same URL overwrite the same file.
 				string fileName = UTILS.ValidFileOrFolderName(url);
-				string strTempLocation = string.Format("{0}\\{1}", System.Environment.GetEnvironmentVariable("TEMP"),fileName);
+				string strTempLocation = string.Format("{0}/{1}", System.Environment.GetEnvironmentVariable("TEMP"),fileName);
 				UTILS.LogFile(strTempLocation, buff, true);
 				return strTempLocation;
 			}

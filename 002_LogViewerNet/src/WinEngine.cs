@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LogViewer.Net.Plugins;
 using LogViewer.Net.Utils;
 
 namespace LogViewer.Net

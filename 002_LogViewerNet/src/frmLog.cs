@@ -353,7 +353,7 @@ namespace LogViewer.Net
 
 		public void ShowFileInformation()
 		{
-			Win32.ShowFileProperties(base.Handle, this.FileName);
+			WindowsAPI.ShowFileProperties(this.FileName);
 		}
 
 		private void frmLog_Resize(object sender, EventArgs e)
@@ -570,7 +570,7 @@ namespace LogViewer.Net
 				// so the next repeat reopens the dialog.
 				this._FindInfo = findTextPlugIn.Open(this.FileName);
 			}
-			else if (dir == FIND_DIRECTION.DOWN) {
+			else if (dir == FIND_DIRECTION.NEXT) {
 				this._FindInfo[1] = "down";
 				num++;
 			}

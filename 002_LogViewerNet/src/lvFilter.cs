@@ -6,6 +6,27 @@ using System.Windows.Forms;
 namespace LogViewer.Net
 {
     /// <summary>
+    /// Tells whether a line passes the filter; BeforeExecution sets it to the method of the match type.
+    /// </summary>
+    public delegate bool lvFilterExecute(string line);
+
+    public enum lvFilterMatchType
+    {
+        Simple,
+        RegularExpression,
+        IronPythonPlugIn
+    }
+
+    /// <summary>
+    /// Standard keeps only the matching lines; Bookmark keeps every line and bookmarks the matching ones.
+    /// </summary>
+    public enum lvFilterType
+    {
+        Standard,
+        Bookmark
+    }
+
+    /// <summary>
     /// A saved line filter stored as its own ini file, named after the filter in FilterPath.
     /// Execute is set only by BeforeExecution.
     /// </summary>
@@ -72,7 +93,7 @@ namespace LogViewer.Net
             {
                 // The name is cleaned into a valid file name, so two different names can map to
                 // the same file.
-                return this.FilterPath + "\\" + UTILS.ValidFileOrFolderName(this.Name) + ".txt";
+                return this.FilterPath + "/" + UTILS.ValidFileOrFolderName(this.Name) + ".txt";
             }
         }
 

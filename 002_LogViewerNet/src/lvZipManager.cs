@@ -3,7 +3,7 @@ using System.IO;
 using System.Collections.Generic;
 
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
+using ICSharpCode.SharpZipLib.Checksum;
 namespace LogViewer.Net
 {
     public class lvZipManager

@@ -32,7 +32,7 @@ namespace LogViewer.net.PlugIns
       }
 
       public CIniFile(System.Windows.Forms.Form f)
-          : this(string.Format("{0}\\{1}.LogViewer.Net.PlugIn", System.Environment.GetEnvironmentVariable("TEMP"), f.Name))
+          : this(string.Format("{0}/{1}.LogViewer.Net.PlugIn", System.Environment.GetEnvironmentVariable("TEMP"), f.Name))
       {
       }
 

@@ -47,7 +47,7 @@ namespace LogViewer.net.PlugIns
     {
       get
       {
-        return string.Format("{0}\\ExportedAsHTML.html", Environment.GetEnvironmentVariable("TEMP"));
+        return string.Format("{0}/ExportedAsHTML.html", Environment.GetEnvironmentVariable("TEMP"));
       }
     }
   }

@@ -41,7 +41,7 @@ namespace LogViewer.net.PlugIns
       get
       {
         // Built from the TEMP environment variable; every export uses this same file name.
-        return string.Format("{0}\\ExportedAsText.Txt", Environment.GetEnvironmentVariable("TEMP"));
+        return string.Format("{0}/ExportedAsText.Txt", Environment.GetEnvironmentVariable("TEMP"));
       }
     }
   }

@@ -1,0 +1,176 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using ICSharpCode.SharpZipLib.Zip;
+using LogViewer.Net;
+using Xunit;
+
+namespace LogViewer.Net.Tests
+{
+    /// <summary>
+    /// The jobs of the main window, through frmMDI and frmLog as the program joins them.
+    /// </summary>
+    public class MainWindowTests : TestBase
+    {
+        private static string Status(frmLog log)
+        {
+            return log.Controls.OfType<StatusStrip>().First().Items[0].Text;
+        }
+
+        private static void Click(frmMDI mdi, string name)
+        {
+            ToolStripMenuItem item = mdi.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
+            Assert.True(item.Enabled, name + " is enabled");
+            item.PerformClick();
+            Pump(100);
+        }
+
+        [Fact]
+        public void OpensTheFilesOfItsCommandLine_AndFollowsWhatIsAppended()
+        {
+            string fileName = NewFile("one\ntwo\n");
+            frmMDI mdi = StartMainWindow(fileName);
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                Assert.Equal(Path.GetFileName(fileName), log.Text);
+                Assert.StartsWith("Line:2/2, Len:3", Status(log));
+                Assert.Equal(fileName, Options.LastFiles[fileName.ToLower()]);
+
+                File.AppendAllText(fileName, "three\n");
+                Pump(Options.RefreshEverySeconds * 1000 + 1000);
+                Assert.Equal(3, log.we.idt.Index.Count);
+                Assert.StartsWith("Line:3/3", Status(log));
+            }
+            finally
+            {
+                mdi.Close();
+            }
+            Assert.False(mdi.Visible);
+        }
+
+        [Fact]
+        public void CopiesTheSelectedLines_OrTheCurrentLine()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("one\ntwo\nthree\n"));
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                Click(mdi, "copyToolStripMenuItem");
+                Assert.Equal("three", UTILS.ClipBoard.GetText());
+
+                log.SelectStartLine(0);
+                log.SelectEndLine(1);
+                Click(mdi, "copyToolStripMenuItem");
+                Assert.Equal("one" + Environment.NewLine + "two" + Environment.NewLine, UTILS.ClipBoard.GetText());
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void InsertsAMarkIntoTheLog()
+        {
+            string fileName = NewFile("one\n");
+            frmMDI mdi = StartMainWindow(fileName);
+            try
+            {
+                Click(mdi, "insertMarkToolStripMenuItem");
+                string[] lines = File.ReadAllLines(fileName);
+                Assert.Equal(4, lines.Length);
+                Assert.Matches(@"^\*\*\* \[\d{4}-\d\d-\d\d \d\d-\d\d-\d\d\] \*+$", lines[2]);
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void ArchivesTheLogPlainAndZipped()
+        {
+            string archivePath = Path.Combine(Temp, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(archivePath);
+            string fileName = NewFile("to keep\n");
+            Options.ArchivePath = archivePath;
+            frmMDI mdi = StartMainWindow(fileName);
+            try
+            {
+                Options.ArchiveAsZip = false;
+                Click(mdi, "archiveToolStripMenuItem");
+                string copy = Directory.GetFiles(archivePath).Single();
+                Assert.EndsWith(Path.GetFileName(fileName), copy);
+                Assert.Equal("to keep\n", File.ReadAllText(copy));
+
+                Options.ArchiveAsZip = true;
+                System.Threading.Thread.Sleep(1000);
+                Click(mdi, "archiveToolStripMenuItem");
+                string zip = Directory.GetFiles(archivePath, "*.zip").Single();
+                using (ZipFile z = new ZipFile(zip))
+                {
+                    Assert.Equal(Path.GetFileName(fileName), z[0].Name);
+                    Assert.Equal(8, z[0].Size);
+                }
+            }
+            finally
+            {
+                Options.ArchiveAsZip = false;
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void ClearsTheLogOnlyWhenTheOptionsAllowIt()
+        {
+            string fileName = NewFile("one\ntwo\n");
+            frmMDI mdi = StartMainWindow(fileName);
+            try
+            {
+                Options.ArchiveAllowClearFile = false;
+                Click(mdi, "clearFileToolStripMenuItem");
+                Assert.Equal(8, new FileInfo(fileName).Length);
+
+                Options.ArchiveAllowClearFile = true;
+                Click(mdi, "clearFileToolStripMenuItem");
+                Assert.Equal(0, new FileInfo(fileName).Length);
+                Assert.Equal(0, ActiveLog(mdi).we.idt.Index.Count);
+            }
+            finally
+            {
+                Options.ArchiveAllowClearFile = false;
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void FiltersFromTheFilterBox_InStandardAndBookmarkMode()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("ok\nan error\nok\n"));
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                mdi.CboFilters.SelectedItem = Options.Filters["Error"];
+                Pump(100);
+                Assert.Equal(1, log.we.idt.Index.Count);
+                Assert.Equal(1u, log.we.idt.GetLineNumber(0));
+
+                mdi.Controls.OfType<ToolStrip>().Single(t => !(t is MenuStrip)).Items["toolStripButtonBookmarks"].PerformClick();
+                Pump(100);
+                Assert.Equal(3, log.we.idt.Index.Count);
+                Assert.Contains("Bookmarks:1", Status(log));
+
+                Click(mdi, "clearFilterToolStripMenuItem");
+                Assert.Null(log.SelectedFilter);
+                Assert.Equal(0, log.we.idt.Bookmarks.Count);
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+    }
+}

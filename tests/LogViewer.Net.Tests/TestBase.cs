@@ -1,0 +1,125 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using LogViewer.Net;
+using LogViewer.Net.Utils;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LogViewer.Net.Tests
+{
+    /// <summary>
+    /// Every test runs as the program does under Mono: APPDATA, TEMP and the event log point into a folder of its own,
+    /// and message boxes are not shown (UTILS.UNIT_TESTS, UTILS.ServiceMode).
+    /// </summary>
+    public abstract class TestBase
+    {
+        protected static readonly string Root = Path.Combine(Path.GetTempPath(), "LogViewer.Net.Tests-" + Guid.NewGuid().ToString("N"));
+        protected static readonly string Temp = Path.Combine(Root, "temp");
+
+        static TestBase()
+        {
+            Directory.CreateDirectory(Temp);
+            Directory.CreateDirectory(Path.Combine(Root, "appdata"));
+            Directory.CreateDirectory(Path.Combine(Root, "eventlog"));
+            Environment.SetEnvironmentVariable("APPDATA", Path.Combine(Root, "appdata"));
+            Environment.SetEnvironmentVariable("TEMP", Temp);
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + Path.Combine(Root, "eventlog"));
+            UTILS.UNIT_TESTS = true;
+            UTILS.ServiceMode = true;
+        }
+
+        protected static string NewFile(string text)
+        {
+            return NewFile(Encoding.ASCII.GetBytes(text), ".log");
+        }
+
+        protected static string NewFile(byte[] bytes, string extension)
+        {
+            string fileName = Path.Combine(Temp, Guid.NewGuid().ToString("N") + extension);
+            File.WriteAllBytes(fileName, bytes);
+            return fileName;
+        }
+
+        /// <summary>
+        /// The options as the main window reads them at start.
+        /// </summary>
+        protected static COptions Options
+        {
+            get
+            {
+                COptions options = COptions.OptionsInstance;
+                if (options.PlugInManager == null)
+                {
+                    options.Read();
+                    FontManager.SetOptions(options);
+                    options.PlugInManager = new lvPluginsManager(options, null);
+                }
+                return options;
+            }
+        }
+
+        protected static IndexedTextFile Index(string fileName, int encoding = 0, lvFilter filter = null)
+        {
+            IndexedTextFile idt = new IndexedTextFile(fileName, encoding);
+            Assert.True(idt.LoadIndex(false, null, filter));
+            return idt;
+        }
+
+        protected static string[] AllLines(IndexedTextFile idt)
+        {
+            return Enumerable.Range(0, idt.Index.Count).Select(idt.Lines).ToArray();
+        }
+
+        protected static void Pump(int milliseconds = 300)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            } while (DateTime.Now < end);
+        }
+
+        /// <summary>
+        /// The main window as Program.Main starts it, shown, with the files on its command line opened.
+        /// </summary>
+        protected static frmMDI StartMainWindow(params string[] files)
+        {
+            // Each main window reads the options again, as at a start; the recent files would be read twice.
+            Options.LastFiles.Clear();
+            frmMDI mdi = new frmMDI(new CommandLine(new[] { "LogViewer.Net.exe" }.Concat(files).ToArray()));
+            mdi.Show();
+            Pump();
+            return mdi;
+        }
+
+        protected static frmLog ActiveLog(frmMDI mdi)
+        {
+            return (frmLog)mdi.ActiveMdiChild;
+        }
+
+        /// <summary>
+        /// Answers the next modal dialog of type T as a user would, from a timer that runs inside its modal loop.
+        /// </summary>
+        protected static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog != null)
+                {
+                    timer.Stop();
+                    timer.Dispose();
+                    answer(dialog);
+                }
+            };
+            timer.Start();
+        }
+    }
+}
