@@ -1028,6 +1028,7 @@ namespace LogViewer.Net
 			// 
 			// toolStripStatusLabel1
 			// 
+			this.toolStripStatusLabel1.AutoSize = false;
 			this.toolStripStatusLabel1.BackColor = System.Drawing.SystemColors.ButtonFace;
 			this.toolStripStatusLabel1.BorderSides = System.Windows.Forms.ToolStripStatusLabelBorderSides.All;
 			this.toolStripStatusLabel1.BorderStyle = System.Windows.Forms.Border3DStyle.Raised;

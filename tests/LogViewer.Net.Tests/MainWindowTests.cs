@@ -73,6 +73,33 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void FindsTheNextAndThePreviousMatch()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("a\nwarning 1\nb\nwarning 2\nc\nwarning 3\n"));
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                log.we.CtrlHome();
+                WhenShown("frmFindText", f =>
+                {
+                    ((ComboBox)UTILS.GetControl(f, "cboText")).Text = "warning";
+                    f.DialogResult = DialogResult.OK;
+                });
+                Click(mdi, "findToolStripMenuItem");
+                Assert.Equal(1, log.we.CurrentIndex);
+                Click(mdi, "findNextToolStripMenuItem");
+                Click(mdi, "findNextToolStripMenuItem");
+                Assert.Equal(5, log.we.CurrentIndex);
+                Click(mdi, "findPreviousToolStripMenuItem");
+                Assert.Equal(3, log.we.CurrentIndex);
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
         public void InsertsAMarkIntoTheLog()
         {
             string fileName = NewFile("one\n");

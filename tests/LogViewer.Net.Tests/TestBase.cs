@@ -108,10 +108,18 @@ namespace LogViewer.Net.Tests
         /// </summary>
         protected static void WhenShown<T>(Action<T> answer) where T : Form
         {
+            WhenShown(typeof(T).Name, f => answer((T)f));
+        }
+
+        /// <summary>
+        /// By the form's name, for the plug-ins' dialogs, whose types the program loads from its data folder.
+        /// </summary>
+        protected static void WhenShown(string formName, Action<Form> answer)
+        {
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
             {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Name == formName && f.Visible);
                 if (dialog != null)
                 {
                     timer.Stop();
