@@ -1049,6 +1049,7 @@ namespace LogViewer.Net
 			// 
 			this.KeyBoardTextBox.Location = new System.Drawing.Point(159, 262);
 			this.KeyBoardTextBox.Name = "KeyBoardTextBox";
+			this.KeyBoardTextBox.ShortcutsEnabled = false;
 			this.KeyBoardTextBox.Size = new System.Drawing.Size(72, 20);
 			this.KeyBoardTextBox.TabIndex = 2;
 			// 

@@ -62,6 +62,7 @@ namespace LogViewer.Net
             FontManager.SetOptions(_Options);
             _Options.PlugInManager = new lvPluginsManager(_Options, splash.lblUserMessage);
             _Options.PlugInManager.LoadToolsPlugInMenu(toolsToolStripMenuItem, ToolPlugIn_Click);
+            PopulateRecentFiles();
             splash.Close();
             EnableLogCommands();
         }
@@ -133,6 +134,7 @@ namespace LogViewer.Net
         private void OpenLog(string fileName, string userName, string passWord, int timeOut, EventViewerMonitor eventViewerMonitor)
         {
             _Options.LastFiles[fileName.ToLower()] = fileName;
+            PopulateRecentFiles();
             frmLog f = new frmLog(this, _Options, fileName, userName, passWord, timeOut, eventViewerMonitor);
             f.FormClosed += delegate { BeginInvoke(new MethodInvoker(EnableLogCommands)); };
             EnableLogCommands();
@@ -276,7 +278,7 @@ namespace LogViewer.Net
             }
         }
 
-        private void recentFilesToolStripMenuItem_DropDownOpening(object sender, EventArgs e)
+        private void PopulateRecentFiles()
         {
             recentFilesToolStripMenuItem.DropDownItems.Clear();
             foreach (string fileName in _Options.LastFiles.Values)
