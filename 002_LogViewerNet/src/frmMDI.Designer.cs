@@ -257,7 +257,7 @@ namespace LogViewer.Net
             // 
             this.insertMarkToolStripMenuItem.Image = global::LogViewer.Net.Properties.Resources.CheckPointRed;
             this.insertMarkToolStripMenuItem.Name = "insertMarkToolStripMenuItem";
-            this.insertMarkToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.M)));
+            this.insertMarkToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.K)));
             this.insertMarkToolStripMenuItem.Text = "Insert &Mark";
             this.insertMarkToolStripMenuItem.Click += new System.EventHandler(this.insertMarkToolStripMenuItem_Click);
             // 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using LogViewer.Net;
@@ -49,6 +50,28 @@ namespace LogViewer.Net.Tests
                 mdi.Close();
             }
             Assert.False(mdi.Visible);
+        }
+
+        [Fact]
+        public void OpensTheFilesDroppedOnTheMainWindowOrOnALogWindow()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("first\n"));
+            try
+            {
+                MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
+                foreach (Control target in new Control[] { ActiveLog(mdi), mdi.Controls.OfType<MdiClient>().Single() })
+                {
+                    DataObject data = new DataObject(DataFormats.FileDrop, new[] { NewFile("dropped\n") });
+                    onDragDrop.Invoke(target, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    Pump(100);
+                }
+                Assert.Equal(3, mdi.MdiChildren.Length);
+                Assert.Equal(new[] { "dropped" }, AllLines(ActiveLog(mdi).we.idt));
+            }
+            finally
+            {
+                mdi.Close();
+            }
         }
 
         [Fact]
