@@ -336,7 +336,7 @@ namespace LogViewer.Net
                     {
                         return FileChangeDetectedType.Decreased;
                     }
-                    if (!SameBytes(ReadIndexedTail(), _IndexedTail))
+                    if (!lvLast64KFile.CompareBuffer(ReadIndexedTail(), _IndexedTail))
                     {
                         return FileChangeDetectedType.ReCreated;
                     }
@@ -374,22 +374,6 @@ namespace LogViewer.Net
                 fs.CloseFile();
             }
             return tail;
-        }
-
-        private static bool SameBytes(byte[] b1, byte[] b2)
-        {
-            if (b1.Length != b2.Length)
-            {
-                return false;
-            }
-            for (int i = 0; i < b1.Length; i++)
-            {
-                if (b1[i] != b2[i])
-                {
-                    return false;
-                }
-            }
-            return true;
         }
     }
 }

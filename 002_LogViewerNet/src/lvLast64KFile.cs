@@ -33,7 +33,7 @@ namespace LogViewer.Net
             return !CompareBuffer(_Buffer, buf);
         }
 
-        private bool CompareBuffer(byte[] b1, byte[] b2)
+        internal static bool CompareBuffer(byte[] b1, byte[] b2)
         {
             if (b1.Length != b2.Length) 
             {
