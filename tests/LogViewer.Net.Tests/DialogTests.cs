@@ -14,13 +14,6 @@ namespace LogViewer.Net.Tests
 {
     public class DialogTests : TestBase
     {
-        private static void Click(frmMDI mdi, string name)
-        {
-            mdi.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>())
-                .Single(i => i.Name == name).PerformClick();
-            Pump(100);
-        }
-
         private static T Control<T>(Form f, string name) where T : Control
         {
             return (T)UTILS.GetControl(f, name);

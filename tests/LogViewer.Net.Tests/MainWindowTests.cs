@@ -19,15 +19,6 @@ namespace LogViewer.Net.Tests
             return log.Controls.OfType<StatusStrip>().First().Items[0].Text;
         }
 
-        private static void Click(frmMDI mdi, string name)
-        {
-            ToolStripMenuItem item = mdi.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
-                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
-            Assert.True(item.Enabled, name + " is enabled");
-            item.PerformClick();
-            Pump(100);
-        }
-
         [Fact]
         public void OpensTheFilesOfItsCommandLine_AndFollowsWhatIsAppended()
         {

@@ -98,6 +98,18 @@ namespace LogViewer.Net.Tests
             return mdi;
         }
 
+        /// <summary>
+        /// Clicks a main window's menu command, as a user would.
+        /// </summary>
+        protected static void Click(frmMDI mdi, string name)
+        {
+            ToolStripMenuItem item = mdi.MainMenuStrip.Items.OfType<ToolStripMenuItem>()
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Single(i => i.Name == name);
+            Assert.True(item.Enabled, name + " is enabled");
+            item.PerformClick();
+            Pump(100);
+        }
+
         protected static frmLog ActiveLog(frmMDI mdi)
         {
             return (frmLog)mdi.ActiveMdiChild;
