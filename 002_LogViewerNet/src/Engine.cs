@@ -389,10 +389,7 @@ namespace LogViewer.Net
                 {
                     lvZipManager z = new lvZipManager();
                     archivedFileName = archivedFileName + ".zip";
-                    z.ZipFile(FileName, archivedFileName);
-                    // For zip archives, success is reported as soon as ZipFile returns, without
-                    // checking that the output file exists.
-                    return true;
+                    return z.ZipFile(FileName, archivedFileName);
                 }
                 else
                 {

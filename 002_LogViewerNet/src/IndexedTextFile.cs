@@ -129,9 +129,10 @@ namespace LogViewer.Net
         public bool LoadIndex(bool updateIndex, InformProgress informProgress, lvFilter filter)
         {
             int startTime = Environment.TickCount;
+            // The reader is opened again on the file as it is now, which may have been replaced.
+            CloseFile();
             if (!updateIndex)
             {
-                CloseFile();
                 Index.Indexes.Clear();
                 Bookmarks.Clear();
                 _NextPosition = 0;

@@ -368,8 +368,8 @@ namespace LogViewer.Net
             {
                 i = 1;
             }
-            // Adding LineOffset turns the screen row into a line number in the file.
-            return LineOffset + i;
+            // Adding LineOffset turns the one-based screen row into the zero-based index of its line.
+            return LineOffset + i - 1;
         }
         public int GetScreenColumnFromMousePosition(int mouseX)
         {

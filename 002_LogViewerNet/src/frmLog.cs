@@ -174,10 +174,12 @@ namespace LogViewer.Net
 			// visible while LoadIndex runs.
 			base.Show();
 			UTILS.DoEvents();
-			// When the first load fails or is cancelled the form closes, but construction
-			// continues below; the following calls still touch _we.
+			// When the first load fails or is cancelled the form closes and construction stops;
+			// the main window is no longer loading, so the other windows go on monitoring.
 			if (!ReLoadFile(updateOnly: false, isActiveWindow: true)) {
+				MDI.Loading = false;
 				base.Close();
+				return;
 			}
 			this._Options.PlugInManager.PlugIns.Populate(this.textLineViewerPlugInsToolStripMenuItem, "LineViewer", OnUserChangeTextLineViewerPlugIn, this._Options.TextLineViewerPlugInName);
 			this._Options.PlugInManager.PlugIns.Populate(this.textProcessorPlugInsToolStripMenuItem, "TextProcessor", OnSelectionPlugIn_Click, "");
@@ -452,7 +454,9 @@ namespace LogViewer.Net
 		public void ClearFile()
 		{
 			if (this._Options.ArchiveAllowClearFile) {
-				this._we.ClearFile();
+				if (!this._we.ClearFile()) {
+					return;
+				}
 				ReLoadFile(updateOnly: false, isActiveWindow: true);
 				RefreshMDIUI();
 				Status(string.Format("File '{0}' has been cleared", Path.GetFileName(this.FileName)));
@@ -469,7 +473,7 @@ namespace LogViewer.Net
 
 		public void EditWithEditor()
 		{
-			CTool.ExecProgram(this._Options.Editor, this.FileName, false);
+			CTool.ExecProgram(this._Options.Editor, "\"" + this.FileName + "\"", false);
 		}
 
 		public void SetFilters(lvFilter f, bool bookmarkMode)

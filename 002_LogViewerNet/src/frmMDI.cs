@@ -127,7 +127,7 @@ namespace LogViewer.Net
         {
             foreach (string fileName in fileNames)
             {
-                OpenLog(fileName, null, null, 0, null);
+                OpenLog(fileName, null, null, 30, null);
             }
         }
 

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -146,21 +143,8 @@ namespace LogViewer.Net.Tests
         [Fact]
         public void OpenURLShowsAFileServedOverHttp_AndRefusesAnAddressThatIsNotOne()
         {
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string url = string.Format("http://127.0.0.1:{0}/served.log", ((IPEndPoint)free.LocalEndpoint).Port);
-            free.Stop();
-            HttpListener server = new HttpListener();
-            server.Prefixes.Add(url.Replace("served.log", ""));
-            server.Start();
-            Thread serve = new Thread(() =>
-            {
-                HttpListenerContext c = server.GetContext();
-                byte[] body = Encoding.ASCII.GetBytes("served one\nserved two\n");
-                c.Response.OutputStream.Write(body, 0, body.Length);
-                c.Response.Close();
-            });
-            serve.Start();
+            Thread serve;
+            string url = ServeOnce("served one\nserved two\n", out serve);
             frmMDI mdi = StartMainWindow();
             try
             {
@@ -182,7 +166,6 @@ namespace LogViewer.Net.Tests
             finally
             {
                 mdi.Close();
-                server.Close();
             }
         }
     }

@@ -63,6 +63,20 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void AnUpdateReadsAFileReplacedByOneThatStartsTheSame()
+        {
+            string fileName = NewFile("a\nb\n");
+            IndexedTextFile idt = Index(fileName);
+            Assert.Equal("a", idt.Lines(0));
+            File.Delete(fileName);
+            File.WriteAllText(fileName, "a\nb\nnew\n");
+
+            Assert.Equal(FileChangeDetectedType.Increased, idt.FileChanged);
+            Assert.True(idt.LoadIndex(true, null, null));
+            Assert.Equal(new[] { "a", "b", "new" }, AllLines(idt));
+        }
+
+        [Fact]
         public void FileChangedTellsGrowthFromShrinkingAndReplacement()
         {
             string fileName = NewFile("first line\nsecond\n");

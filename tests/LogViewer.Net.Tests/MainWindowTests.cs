@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using LogViewer.Net;
@@ -44,6 +45,29 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void OpensAnAddressOfItsCommandLine_AndGoesOnPastAFileThatCannotBeOpened()
+        {
+            Thread serve;
+            string url = ServeOnce("served one\n", out serve);
+            string fileName = NewFile("one\n");
+            frmMDI mdi = StartMainWindow(url, fileName, Path.Combine(Temp, "missing.log"));
+            try
+            {
+                Assert.True(serve.Join(5000));
+                Assert.Equal(2, mdi.MdiChildren.Length);
+                Assert.Equal(new[] { "served one", "" }, AllLines(((frmLog)mdi.MdiChildren[0]).we.idt));
+
+                File.AppendAllText(fileName, "two\n");
+                Pump(Options.RefreshEverySeconds * 1000 + 1000);
+                Assert.Equal(2, ((frmLog)mdi.MdiChildren[1]).we.idt.Index.Count);
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
         public void OpensTheFilesDroppedOnTheMainWindowOrOnALogWindow()
         {
             frmMDI mdi = StartMainWindow(NewFile("first\n"));
@@ -82,6 +106,54 @@ namespace LogViewer.Net.Tests
             }
             finally
             {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void CtrlClickAndCtrlShiftClickSelectTheClickedLines()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("one\ntwo\nthree\n"));
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                Action<string, EventArgs> raise = (name, e) =>
+                    typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { e });
+                int secondRow = Enumerable.Range(0, 100).First(y => log.we.GetScreenLineFromMousePosition(y) == 2);
+                raise("OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+                raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 0, 0));
+                raise("OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Control | Keys.Shift));
+                raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, secondRow, 0));
+                Click(mdi, "copyToolStripMenuItem");
+                Assert.Equal("one" + Environment.NewLine + "two" + Environment.NewLine, UTILS.ClipBoard.GetText());
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
+        public void EditsTheLogWithTheEditorOfTheOptions_AsOneArgumentThoughItsNameHoldsASpace()
+        {
+            string fileName = Path.Combine(Temp, "my app.log");
+            File.WriteAllText(fileName, "one\n");
+            File.SetLastWriteTime(fileName, new DateTime(2000, 1, 1));
+            frmMDI mdi = StartMainWindow(fileName);
+            string editor = Options.Editor;
+            try
+            {
+                Options.Editor = "/usr/bin/touch";
+                Click(mdi, "editWithEditorToolStripMenuItem");
+                for (int i = 0; i < 50 && File.GetLastWriteTime(fileName).Year == 2000; i++)
+                {
+                    Pump(100);
+                }
+                Assert.NotEqual(2000, File.GetLastWriteTime(fileName).Year);
+            }
+            finally
+            {
+                Options.Editor = editor;
                 mdi.Close();
             }
         }
@@ -175,14 +247,23 @@ namespace LogViewer.Net.Tests
                 Click(mdi, "clearFileToolStripMenuItem");
                 Assert.Equal(8, new FileInfo(fileName).Length);
 
-                Options.ArchiveAllowClearFile = true;
+                // A zip archive that cannot be written is not reported, and the log is not cleared.
+                Options.ArchiveAllowClearFile = Options.ArchiveBeforeClear = Options.ArchiveAsZip = true;
+                Options.ArchivePath = Path.Combine(Temp, "missing folder");
+                Click(mdi, "archiveToolStripMenuItem");
+                Assert.DoesNotContain("archived", Status(ActiveLog(mdi)));
+                Click(mdi, "clearFileToolStripMenuItem");
+                Assert.Equal(8, new FileInfo(fileName).Length);
+                Assert.DoesNotContain("cleared", Status(ActiveLog(mdi)));
+
+                Options.ArchiveBeforeClear = Options.ArchiveAsZip = false;
                 Click(mdi, "clearFileToolStripMenuItem");
                 Assert.Equal(0, new FileInfo(fileName).Length);
                 Assert.Equal(0, ActiveLog(mdi).we.idt.Index.Count);
             }
             finally
             {
-                Options.ArchiveAllowClearFile = false;
+                Options.ArchiveAllowClearFile = Options.ArchiveBeforeClear = Options.ArchiveAsZip = false;
                 mdi.Close();
             }
         }

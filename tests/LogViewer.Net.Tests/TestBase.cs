@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -83,6 +85,30 @@ namespace LogViewer.Net.Tests
                 Application.DoEvents();
                 Thread.Sleep(10);
             } while (DateTime.Now < end);
+        }
+
+        /// <summary>
+        /// Serves text once over http on this machine, from a thread of its own; returns the address. The listener stays
+        /// open, so that closing it cannot cut the answer short.
+        /// </summary>
+        protected static string ServeOnce(string text, out Thread serve)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string prefix = string.Format("http://127.0.0.1:{0}/", ((IPEndPoint)free.LocalEndpoint).Port);
+            free.Stop();
+            HttpListener server = new HttpListener();
+            server.Prefixes.Add(prefix);
+            server.Start();
+            serve = new Thread(() =>
+            {
+                HttpListenerContext c = server.GetContext();
+                byte[] body = Encoding.ASCII.GetBytes(text);
+                c.Response.OutputStream.Write(body, 0, body.Length);
+                c.Response.Close();
+            }) { IsBackground = true };
+            serve.Start();
+            return prefix + "served.log";
         }
 
         /// <summary>
