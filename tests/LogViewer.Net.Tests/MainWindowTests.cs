@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
@@ -73,11 +72,10 @@ namespace LogViewer.Net.Tests
             frmMDI mdi = StartMainWindow(NewFile("first\n"));
             try
             {
-                MethodInfo onDragDrop = typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance);
                 foreach (Control target in new Control[] { ActiveLog(mdi), mdi.Controls.OfType<MdiClient>().Single() })
                 {
                     DataObject data = new DataObject(DataFormats.FileDrop, new[] { NewFile("dropped\n") });
-                    onDragDrop.Invoke(target, new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
+                    Raise(target, "OnDragDrop", new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
                     Pump(100);
                 }
                 Assert.Equal(3, mdi.MdiChildren.Length);
@@ -117,13 +115,11 @@ namespace LogViewer.Net.Tests
             try
             {
                 frmLog log = ActiveLog(mdi);
-                Action<string, EventArgs> raise = (name, e) =>
-                    typeof(Control).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(log, new object[] { e });
                 int secondRow = Enumerable.Range(0, 100).First(y => log.we.GetScreenLineFromMousePosition(y) == 2);
-                raise("OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
-                raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 0, 0));
-                raise("OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Control | Keys.Shift));
-                raise("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, secondRow, 0));
+                Raise(log, "OnKeyDown", new KeyEventArgs(Keys.ControlKey | Keys.Control));
+                Raise(log, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 0, 0));
+                Raise(log, "OnKeyDown", new KeyEventArgs(Keys.ShiftKey | Keys.Control | Keys.Shift));
+                Raise(log, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, secondRow, 0));
                 Click(mdi, "copyToolStripMenuItem");
                 Assert.Equal("one" + Environment.NewLine + "two" + Environment.NewLine, UTILS.ClipBoard.GetText());
             }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -122,6 +123,14 @@ namespace LogViewer.Net.Tests
             mdi.Show();
             Pump();
             return mdi;
+        }
+
+        /// <summary>
+        /// Raises a control's event through its protected On... method, as Windows Forms does for the user's input.
+        /// </summary>
+        protected static void Raise(Control target, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
 
         /// <summary>
