@@ -159,6 +159,7 @@ namespace LogViewer.Net
             }
 
             lvFileStream fs = new lvFileStream();
+            bool indexed = true;
             try
             {
                 // OpenFile is false for an empty file, which has no line to index.
@@ -170,11 +171,9 @@ namespace LogViewer.Net
                     {
                         fs.SeekPosition(_NextPosition);
                     }
-                    if (!IndexLines(fs, informProgress, filter))
-                    {
-                        return false;
-                    }
-                    _IndexedLength = fs.Position;
+                    // The lines indexed before a stop stay, and the next update goes on after them.
+                    indexed = IndexLines(fs, informProgress, filter);
+                    _IndexedLength = indexed ? fs.Position : _NextPosition;
                 }
             }
             finally
@@ -187,6 +186,11 @@ namespace LogViewer.Net
                 LoadIndexTime = (Environment.TickCount - startTime) / 1000.0;
             }
             _IndexedTail = ReadIndexedTail();
+            if (!indexed)
+            {
+                // The snapshot of the file as it was still differs, so FileChanged reports the rest.
+                return false;
+            }
             _Last64K = new lvLast64KFile(_FileName);
             return true;
         }
@@ -223,6 +227,11 @@ namespace LogViewer.Net
                 if (informProgress != null && (_NextLineNumber % PROGRESS_STEP) == 0
                     && !informProgress(fs.PercentRead, _NextLineNumber))
                 {
+                    // A CR LF ending is not split between this load and the next update.
+                    if (afterCR && !fs.EOF && ReadChar(fs, charSize, null) == LF)
+                    {
+                        _NextPosition = fs.Position;
+                    }
                     return false;
                 }
             }

@@ -175,9 +175,8 @@ namespace LogViewer.Net
 			base.Show();
 			UTILS.DoEvents();
 			// When the first load fails or is cancelled the form closes and construction stops;
-			// the main window is no longer loading, so the other windows go on monitoring.
+			// ReLoadFile has cleared Loading, so the other windows go on monitoring.
 			if (!ReLoadFile(updateOnly: false, isActiveWindow: true)) {
-				MDI.Loading = false;
 				base.Close();
 				return;
 			}
@@ -223,6 +222,7 @@ namespace LogViewer.Net
 				this._FileName = UTILS.GetURLAndSaveItToFile(this._FileName, this._TimeOut, this._UserName, this._PassWord);
 				if (this._FileName == null) {
 					UTILS.MsgBoxError(string.Format("ERR_5008-Cannot load url:'{0}'", this._HTTPFileName));
+					this.Loading = false;
 					return false;
 				}
 			}
@@ -259,6 +259,7 @@ namespace LogViewer.Net
 						this.KeyBoardTextBox.Focus();
 						return true;
 					}
+					this.Loading = false;
 					return false;
 				}
 				finally {

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Text;
 using LogViewer.Net;
 using Xunit;
@@ -74,6 +75,22 @@ namespace LogViewer.Net.Tests
             Assert.Equal(FileChangeDetectedType.Increased, idt.FileChanged);
             Assert.True(idt.LoadIndex(true, null, null));
             Assert.Equal(new[] { "a", "b", "new" }, AllLines(idt));
+        }
+
+        [Fact]
+        public void AnUpdateThatProgressStopsKeepsItsLines_AndTheNextUpdateGoesOnFromThem()
+        {
+            string fileName = NewFile("0\r\n");
+            IndexedTextFile idt = Index(fileName);
+            string[] lines = Enumerable.Range(0, 5001).Select(i => i.ToString()).ToArray();
+            File.AppendAllText(fileName, string.Join("\r\n", lines.Skip(1)) + "\r\n");
+            int calls = 0;
+
+            Assert.False(idt.LoadIndex(true, delegate { return ++calls == 1; }, null));
+            Assert.Equal(4096, idt.Index.Count);
+            Assert.Equal(FileChangeDetectedType.Increased, idt.FileChanged);
+            Assert.True(idt.LoadIndex(true, null, null));
+            Assert.Equal(lines, AllLines(idt));
         }
 
         [Fact]

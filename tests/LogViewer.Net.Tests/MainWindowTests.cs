@@ -67,6 +67,45 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void EscDuringAnUpdateStopsIt_AndTheWindowsGoOnFollowingTheirFiles()
+        {
+            string fileName = NewFile("one\n");
+            frmMDI mdi = StartMainWindow(fileName);
+            try
+            {
+                frmLog log = ActiveLog(mdi);
+                ToolStripItem status = log.Controls.OfType<StatusStrip>().First().Items[0];
+                bool pressed = false;
+                EventHandler esc = null;
+                esc = delegate
+                {
+                    // Esc while the update shows its progress, as the user presses it.
+                    if (status.Text.StartsWith("Indexing"))
+                    {
+                        status.TextChanged -= esc;
+                        pressed = true;
+                        Raise(log, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                    }
+                };
+                status.TextChanged += esc;
+                File.AppendAllText(fileName, "two\n");
+                for (int i = 0; i < 50 && !pressed; i++)
+                {
+                    Pump(100);
+                }
+                Assert.True(pressed);
+                Assert.Equal(1, log.we.idt.Index.Count);
+
+                Pump(Options.RefreshEverySeconds * 1000 + 1000);
+                Assert.Equal(new[] { "one", "two" }, AllLines(log.we.idt));
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
         public void OpensTheFilesDroppedOnTheMainWindowOrOnALogWindow()
         {
             frmMDI mdi = StartMainWindow(NewFile("first\n"));
