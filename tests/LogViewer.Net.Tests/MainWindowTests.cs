@@ -89,10 +89,7 @@ namespace LogViewer.Net.Tests
                 };
                 status.TextChanged += esc;
                 File.AppendAllText(fileName, "two\n");
-                for (int i = 0; i < 50 && !pressed; i++)
-                {
-                    Pump(100);
-                }
+                PumpUntil(() => pressed);
                 Assert.True(pressed);
                 Assert.Equal(1, log.we.idt.Index.Count);
 
@@ -180,10 +177,7 @@ namespace LogViewer.Net.Tests
             {
                 Options.Editor = "/usr/bin/touch";
                 Click(mdi, "editWithEditorToolStripMenuItem");
-                for (int i = 0; i < 50 && File.GetLastWriteTime(fileName).Year == 2000; i++)
-                {
-                    Pump(100);
-                }
+                PumpUntil(() => File.GetLastWriteTime(fileName).Year != 2000);
                 Assert.NotEqual(2000, File.GetLastWriteTime(fileName).Year);
             }
             finally

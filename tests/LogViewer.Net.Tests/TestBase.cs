@@ -89,6 +89,17 @@ namespace LogViewer.Net.Tests
         }
 
         /// <summary>
+        /// Pumps until done says so, for five seconds at most.
+        /// </summary>
+        protected static void PumpUntil(Func<bool> done)
+        {
+            for (int i = 0; i < 50 && !done(); i++)
+            {
+                Pump(100);
+            }
+        }
+
+        /// <summary>
         /// Serves text once over http on this machine, from a thread of its own; returns the address. The listener stays
         /// open, so that closing it cannot cut the answer short.
         /// </summary>
