@@ -186,13 +186,13 @@ namespace LogViewer.Net
                 LoadIndexTime = (Environment.TickCount - startTime) / 1000.0;
             }
             _IndexedTail = ReadIndexedTail();
-            if (!indexed)
+            if (indexed || _Last64K == null)
             {
-                // The snapshot of the file as it was still differs, so FileChanged reports the rest.
-                return false;
+                // A stopped update keeps the snapshot of the file as it was, which still differs, so FileChanged
+                // reports the rest; a stopped load takes one, and the rest is indexed once the file changes.
+                _Last64K = new lvLast64KFile(_FileName);
             }
-            _Last64K = new lvLast64KFile(_FileName);
-            return true;
+            return indexed;
         }
 
         private bool IndexLines(lvFileStream fs, InformProgress informProgress, lvFilter filter)

@@ -94,6 +94,22 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void ALoadThatProgressStopsGoesOnOnceTheFileGrows()
+        {
+            string[] lines = Enumerable.Range(0, 5000).Select(i => i.ToString()).ToArray();
+            string fileName = NewFile(string.Join("\r\n", lines) + "\r\n");
+            IndexedTextFile idt = new IndexedTextFile(fileName, 0);
+            int calls = 0;
+
+            Assert.False(idt.LoadIndex(false, delegate { return ++calls == 1; }, null));
+            Assert.Equal(FileChangeDetectedType.None, idt.FileChanged);
+            File.AppendAllText(fileName, "zz last\r\n");
+            Assert.Equal(FileChangeDetectedType.Increased, idt.FileChanged);
+            Assert.True(idt.LoadIndex(true, null, null));
+            Assert.Equal(lines.Concat(new[] { "zz last" }), AllLines(idt));
+        }
+
+        [Fact]
         public void FileChangedTellsGrowthFromShrinkingAndReplacement()
         {
             string fileName = NewFile("first line\nsecond\n");
