@@ -20,13 +20,13 @@ typedef struct {
     const char *lpParameters;
     const char *lpDirectory;
     int nShow;
-    int hInstApp;
-    int lpIDList;
+    void *hInstApp;
+    void *lpIDList;
     const char *lpClass;
-    int hkeyClass;
+    void *hkeyClass;
     unsigned int dwHotKey;
-    int hIcon;
-    int hProcess;
+    void *hIcon;
+    void *hProcess;
 } SHELLEXECUTEINFO;
 
 static void print_time(const char *name, time_t t)

@@ -111,18 +111,19 @@ namespace LogViewer.Net
     }
 
     /// <summary>
-    /// CSV and TAB are tried first; any other file is scanned for a W3C field line.
+    /// CSV and TAB are tried first (reading IsCsv or IsTab loads their columns); any other file is
+    /// scanned for a W3C field line.
     /// </summary>
     public bool LoadColumn()
     {
       if (IsCsv)
       {
-        return LoadCSVColumn(TABULAR_TYPE.CSV);
+        return true;
       }
 
       if (IsTab)
       {
-        return LoadCSVColumn(TABULAR_TYPE.TAB);
+        return true;
       }
       
       return LoadW3CFormatColumns();
@@ -130,11 +131,12 @@ namespace LogViewer.Net
 
     private bool LoadCSVColumn(TABULAR_TYPE tabularType)
     {
+      TextReader reader = null;
       try
       {
         // Only the first line is read. It gives the column names or, without a header, just the
         // column count.
-        TextReader reader = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read));
+        reader = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read));
         string line = reader.ReadLine();
         if (line != null)
         {
@@ -179,6 +181,7 @@ namespace LogViewer.Net
       }
       catch (Exception e)
       {
+        if (reader != null) reader.Close();
         LogViewer.net.PlugIns.UTILS.ReportException(e);
       }
       return false;
@@ -186,9 +189,10 @@ namespace LogViewer.Net
 
     private  bool LoadW3CFormatColumns()
     {
+      TextReader reader = null;
       try
       {
-        TextReader reader = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read, FileShare.Read));
+        reader = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read, FileShare.Read));
         int lineNumber = 0;
         while (true)
         {
@@ -224,6 +228,7 @@ namespace LogViewer.Net
       }
       catch (Exception e)
       {
+        if (reader != null) reader.Close();
         LogViewer.net.PlugIns.UTILS.ReportException(e);
       }
       return false;

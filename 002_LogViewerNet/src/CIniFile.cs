@@ -251,7 +251,8 @@ namespace LogViewer.Net
                     case "int32":
                     case "boolean":
                     case "string":
-                        SetVar(strPropertyName, pi.GetValue(o, null).ToString());
+                        // A null string is saved as an empty value.
+                        SetVar(strPropertyName, Convert.ToString(pi.GetValue(o, null)));
                         break;
                     default:
                         // Any other property type, such as an enum, is cast to int and stored as a

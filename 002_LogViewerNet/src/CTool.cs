@@ -22,8 +22,8 @@ public class CTool
     // Réceptionne le Fichier Sélectionné à l'Ouverture, Start dans le répertoire strPath.
     public static string GetUserOpenFile(string strTitle, string strMask, string strPath)
     {
-        // strPath is accepted but never applied to the dialog.
         OpenFileDialog OFD = new OpenFileDialog();
+        OFD.InitialDirectory = strPath;
         OFD.CheckPathExists = true;
         OFD.AddExtension = true;
         OFD.Filter = strMask;
@@ -44,6 +44,8 @@ public class CTool
         OFD.CheckFileExists = false;
         OFD.AddExtension = true;
         OFD.Filter = strMask;
+        OFD.Title = strTitle;
+        OFD.InitialDirectory = strPath;
         OFD.FilterIndex = 1;
         OFD.RestoreDirectory = true;
         if (OFD.ShowDialog() != DialogResult.OK)
@@ -141,6 +143,7 @@ public class CTool
                 Proc.WaitForExit();
                 intExitCode = Proc.ExitCode;
             }
+            Proc.Close();
             return true;
         }
         catch (Exception ex)

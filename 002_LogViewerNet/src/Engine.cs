@@ -237,9 +237,8 @@ namespace LogViewer.Net
 
         public bool IsLineDisplayed(int lineIndex)
         {
-            // The upper bound is inclusive, so the row just below the last visible one also counts
-            // as displayed.
-            return lineIndex >= this.LineOffset && lineIndex <= (this.LineOffset + this.MaxRow);
+            // The MaxRow rows shown start at LineOffset, so the upper bound is exclusive.
+            return lineIndex >= this.LineOffset && lineIndex < (this.LineOffset + this.MaxRow);
         }
 
         public void GotoLine(int line)
@@ -291,10 +290,8 @@ namespace LogViewer.Net
 
         public void CtrlPageDown()
         {
-            // Unlike SetPositionToViewEndOfFile, this does not clamp for files shorter than one
-            // page.
-            this.LineOffset = this.idt.Index.Count - this.MaxRow;
-            this.SelectedScreenLine = MaxRow;
+            // A file shorter than one page keeps its first line on the top row.
+            SetPositionToViewEndOfFile();
             this.ShowPage();
         }
 

@@ -48,6 +48,8 @@ namespace LogViewer.Net
                 }
                 catch (Exception ex)
                 {
+                    // The next access tries the load again.
+                    _PrivateFontCollection = null;
                     UTILS.ReportException(ex);
                 }
                 return null;

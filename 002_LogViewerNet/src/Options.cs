@@ -107,9 +107,8 @@ namespace LogViewer.Net
             if (this.InstallID.Length==0)
             {
                 this.InstallID=UTILS.CreateGUIDKey();
-                // Uses a 12-hour clock with no AM/PM marker, so morning and evening times look the
-                // same.
-                this.InstallTimeStamp=DateTime.Now.ToString("yyyy-M-dd hh:mm:ss");
+                // A 24-hour clock, so morning and evening times differ.
+                this.InstallTimeStamp=DateTime.Now.ToString("yyyy-M-dd HH:mm:ss");
                 this.InstallVersionID=Application.ProductVersion;
                 this.IsFirstExecution=true;
                 this.FirstExecution();
@@ -119,7 +118,7 @@ namespace LogViewer.Net
                 if (this.InstallVersionID!=Application.ProductVersion)
                 {
                     this.InstallVersionID=Application.ProductVersion;
-                    this.InstallTimeStamp=DateTime.Now.ToString("yyyy-M-dd hh:mm:ss");
+                    this.InstallTimeStamp=DateTime.Now.ToString("yyyy-M-dd HH:mm:ss");
                     this.IsFirstExecution=true;
                     this.FirstExecution();
                 }
@@ -263,7 +262,7 @@ namespace LogViewer.Net
         
         public bool OpenFileWithEditor(string strFileName,bool booWait)
         {
-            UTILS.ExecProgram(this.Editor, strFileName);
+            CTool.ExecProgram(this.Editor, strFileName, booWait);
             return true;
         }
 
@@ -432,9 +431,9 @@ namespace LogViewer.Net
         {
             string version1 = this.AssemblyVersion;
             string version2 = this.GetInfoFromWebSite("version");
-            // Compares text, not numbers, so "10.0" sorts before "9.0". Only a result of exactly 1
-            // counts as newer.
-            if (string.Compare(version2, version1) == 1)
+            // Compares the versions as numbers, so "10.0" is newer than "9.0"; a reply that is not
+            // a version counts as none.
+            if (Version.TryParse(version2, out Version newVersion) && newVersion > new Version(version1))
             {
                 if (UTILS.MsgBoxYesNo(string.Format("{0} version {1} is available. Do you want to download it ?", Application.ProductName, version2)))
                 {

@@ -78,6 +78,9 @@ namespace LogViewer.Net {
     }
 
     public void Reset() {
+      if (_backBuffer != null) {
+        _backBuffer.Dispose();
+      }
       _backBuffer = null;
     }
 
@@ -197,13 +200,18 @@ namespace LogViewer.Net {
     private void DrawRectangle(int x, int y, int w, int h, Color bkColor, Color borderColor, bool drawBorder) {
       TRACER.TRACE_METHOD(x, y, w, h, bkColor, borderColor, drawBorder);
       if (drawBorder) {
-        _g.FillRectangle(new SolidBrush(bkColor), x, y, w, h);
-        Pen pen = new Pen(borderColor);
-        Rectangle rect = new Rectangle(x, y, w, h);
-        _g.DrawRectangle(pen, rect);
+        using (SolidBrush brush = new SolidBrush(bkColor)) {
+          _g.FillRectangle(brush, x, y, w, h);
+        }
+        using (Pen pen = new Pen(borderColor)) {
+          Rectangle rect = new Rectangle(x, y, w, h);
+          _g.DrawRectangle(pen, rect);
+        }
       }
       else {
-        _g.FillRectangle(new SolidBrush(bkColor), x, y, w, h);
+        using (SolidBrush brush = new SolidBrush(bkColor)) {
+          _g.FillRectangle(brush, x, y, w, h);
+        }
       }
     }
     #endregion

@@ -100,8 +100,11 @@ namespace LogViewer.Net
                     fs = new FileStream(fileName, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                     file = new StreamWriter(fs);
                 }
-                file.WriteLine(text);
-                file.Close();
+                // The writer and its stream are closed even when the write fails.
+                using (file)
+                {
+                    file.WriteLine(text);
+                }
                 return true;
             }
             catch { }
@@ -188,14 +191,14 @@ namespace LogViewer.Net
         public static string TRACE_ERROR(Exception ex)
         {
             // The exception text is flattened to one line before logging.
-            return TRACE_ERROR(String.Format("Exception:{0}", ex.ToString().Replace(Environment.NewLine, " ")));
+            return TRACE_ERROR("Exception:{0}", ex.ToString().Replace(Environment.NewLine, " "));
         }
         //------------------------------------------------------------------------
         public static string TRACE_ERROR(string text, params object[] Defines)
         {
-            // "[ERROR]" is prefixed before formatting, so text and Defines follow String.Format
-            // rules.
-            String s = TRACE(String.Format("[ERROR]" + text, Defines));
+            // "[ERROR]" is prefixed before TRACE formats it once, so text and Defines follow
+            // String.Format rules.
+            String s = TRACE("[ERROR]" + text, Defines);
 
             // Case-insensitive match; a matching error logs a second entry holding a hint.
             if (text.ToLower().IndexOf("Incorrect syntax near ')'".ToLower()) >= 0)
@@ -233,7 +236,7 @@ namespace LogViewer.Net
                     stackIndex -= Options.TraceStackIndexOffSet;
                     if (stackIndex < 1) stackIndex = 1;
 
-                    string assemblyName = callingMethod.ReflectedType == null ? "Unknown" : callingMethod.ReflectedType.FullName;
+                    string assemblyName = callingMethod == null || callingMethod.ReflectedType == null ? "Unknown" : callingMethod.ReflectedType.FullName;
 
                     // No separator goes between the method name and the text; TRACE_METHOD's
                     // "(...)" follows directly.
@@ -267,16 +270,15 @@ namespace LogViewer.Net
                 if (arr == null)
                     return "Null";
 
-                // Braces are doubled because TRACE_METHOD's result becomes a format string in
-                // TRACE, where "{{" and "}}" turn into single braces.
-                sb.Append(" {{ ");
+                // TRACE_METHOD hands its result to TRACE as an argument, so the braces stay single.
+                sb.Append(" { ");
                 int i;
                 for (i = 0; i < arr.Length; i++)
                 {
                     sb.AppendFormat("'{0}'", NullValue(arr.GetValue(i)));
                     sb.AppendFormat("{0}", (i < arr.Length - 1) ? "," : "");
                 }
-                sb.Append(" }} ");
+                sb.Append(" } ");
                 return sb.ToString();
             }
             catch (Exception ex)
@@ -329,6 +331,7 @@ namespace LogViewer.Net
                         }
                         else
                         {
+                            isArray = false;
                             txt = p.ToString();
                         }
 
@@ -352,7 +355,7 @@ namespace LogViewer.Net
 
                 // The result looks like "(a:'1', b:'x')" and is appended directly to the method
                 // name by TRACE.
-                return TRACE(String.Format("({0})", msg));
+                return TRACE("({0})", msg);
             }
 
             return "";

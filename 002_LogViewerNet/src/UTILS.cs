@@ -26,7 +26,7 @@ namespace LogViewer.Net
 		/// Characters rejected by IsValidFileOrFolderName and replaced with '_' by
 		/// ValidFileOrFolderName, so the two stay consistent when this list changes.
 		/// </summary>
-		public const string INVALID_CHARS_FOR_FILENAME = "\\/:*?<>|";
+		public const string INVALID_CHARS_FOR_FILENAME = "\\/:*?\"<>|";
 
 		/// <summary>
 		/// When true, MsgBox shows nothing and MsgBoxYesNoOverRideAble answers yes without asking,
@@ -273,9 +273,8 @@ namespace LogViewer.Net
 		{
 			get
 			{
-				// When the setting is absent, the fallback uses "hh", a 12-hour clock with no
-				// AM/PM marker, so 13:00 and 01:00 format the same way.
-				return AppSettings("DefaultDateFormat","MM/dd/yyyy hh:mm:ss");
+				// When the setting is absent, the fallback uses "HH", a 24-hour clock.
+				return AppSettings("DefaultDateFormat","MM/dd/yyyy HH:mm:ss");
 			}
 		}
 
@@ -482,6 +481,7 @@ namespace LogViewer.Net
 					process.WaitForExit();
 					intExitCode=process.ExitCode;
 				}
+				process.Close();
 
 				return true;
 
@@ -625,16 +625,20 @@ namespace LogViewer.Net
 					stream = new System.IO.FileStream(fileName,FileMode.Append,FileAccess.Write,FileShare.ReadWrite);
 					file = new System.IO.StreamWriter(stream);
 				}
-				if(text!=null) 
-					file.WriteLine(text);
-				file.Close();
+				// The writer and its stream are closed even when the write fails.
+				using(file)
+				{
+					if(text!=null) 
+						file.WriteLine(text);
+				}
 				return true;
 			}
 			catch(System.Exception err)
 			{
-				// On failure, this calls TRACE, which calls LogFile on the trace file again. If
-				// the trace file itself cannot be written, the two keep calling each other.
-				UTILS.TRACE(string.Format("Cannot logfile file:'{0}' error:{1}",fileName,err.Message));
+				// On failure, this calls TRACE, which calls LogFile on the trace file again; a
+				// failure on the trace file itself is not traced, or the two would call each other.
+				if(fileName!=UTILS.GetLogFileTRACE())
+					UTILS.TRACE(string.Format("Cannot logfile file:'{0}' error:{1}",fileName,err.Message));
 				return false;
 			}
 		}
@@ -876,6 +880,7 @@ namespace LogViewer.Net
 			SaveFileDialog1.AddExtension=true;
 			SaveFileDialog1.Filter = strMask;
 			SaveFileDialog1.Title = strTitle;
+			SaveFileDialog1.InitialDirectory = strPath;
 			SaveFileDialog1.FilterIndex = 1;
 			SaveFileDialog1.RestoreDirectory = true;
 			if(SaveFileDialog1.ShowDialog()!= System.Windows.Forms.DialogResult.OK)
@@ -890,6 +895,7 @@ namespace LogViewer.Net
 			OpenFileDialog1.AddExtension=true;
 			OpenFileDialog1.Filter = strMask;
 			OpenFileDialog1.Title = strTitle;
+			OpenFileDialog1.InitialDirectory = strPath;
 			OpenFileDialog1.FilterIndex = 1;
 			OpenFileDialog1.RestoreDirectory = true;
 			if(OpenFileDialog1.ShowDialog()!= System.Windows.Forms.DialogResult.OK)
@@ -906,6 +912,7 @@ namespace LogViewer.Net
 				process.StartInfo.Arguments="";
 				process.StartInfo.UseShellExecute=true;
 				process.Start();
+				process.Close();
 				return true;
 			}
 			catch
@@ -1097,8 +1104,8 @@ namespace LogViewer.Net
 				// into '_'. Two fetches of the same URL overwrite the same file.
 				string fileName = UTILS.ValidFileOrFolderName(url);
 				string strTempLocation = string.Format("{0}/{1}", System.Environment.GetEnvironmentVariable("TEMP"),fileName);
-				UTILS.LogFile(strTempLocation, buff, true);
-				return strTempLocation;
+				if(UTILS.LogFile(strTempLocation, buff, true))
+					return strTempLocation;
 			}
 			return null;
 		}
@@ -1251,7 +1258,8 @@ namespace LogViewer.Net
 			if(strText==null)
 			{
 				// Null input stops in an attached debugger, then returns null.
-				System.Diagnostics.Debugger.Break();
+				if(System.Diagnostics.Debugger.IsAttached)
+					System.Diagnostics.Debugger.Break();
 				return null;
 			}
 			for(int i=0;i<Defines.Length;i+=2)

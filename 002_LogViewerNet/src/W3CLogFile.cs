@@ -50,29 +50,30 @@ namespace LogViewer.Net
         /// </summary>
         public void LoadColumn()
         {
-            // Only the first "#Fields:" line defines the columns; the reader is never disposed, so
-            // the file stays open until finalization.
-            TextReader tr = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read));
-            string l;
-            do
+            // Only the first "#Fields:" line defines the columns; the reader is closed on every exit.
+            using (TextReader tr = new StreamReader(new FileStream(_FileName, FileMode.Open, FileAccess.Read)))
             {
-                l = tr.ReadLine();
-                // With no field line, Columns stays empty.
-                if (l == null)
-                    return;
-            } while (!l.StartsWith(FIELD_MARK));
-            l = l.Replace(FIELD_MARK, "");
-            l = l.Trim();
+                string l;
+                do
+                {
+                    l = tr.ReadLine();
+                    // With no field line, Columns stays empty.
+                    if (l == null)
+                        return;
+                } while (!l.StartsWith(FIELD_MARK));
+                l = l.Replace(FIELD_MARK, "");
+                l = l.Trim();
 
-            int cpt = 0;
-            // Names come from single-space splitting, so doubled spaces produce an empty name and
-            // a repeated name makes Add throw.
-            foreach (string s in l.Split(' '))
-            {
-                var i = new W3CLogFileColumnInfo { Index = cpt, Name = s };
-                W3CLogFileColumnInfo info = i;
-                Columns.Add(info.Name, info);
-                cpt++;
+                int cpt = 0;
+                // Names come from single-space splitting, so doubled spaces produce an empty name and
+                // a repeated name makes Add throw.
+                foreach (string s in l.Split(' '))
+                {
+                    var i = new W3CLogFileColumnInfo { Index = cpt, Name = s };
+                    W3CLogFileColumnInfo info = i;
+                    Columns.Add(info.Name, info);
+                    cpt++;
+                }
             }
         }
 

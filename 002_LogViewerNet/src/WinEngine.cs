@@ -110,9 +110,16 @@ namespace LogViewer.Net
             }
             catch (Exception ex)
             {
-                // Errors are shown, not rethrown. The finally block still hides the bar and
-                // reports the time.
+                // Errors are shown, not rethrown. The plug-in is still closed, so the output it
+                // opened is released; the finally block hides the bar and reports the time.
                 UTILS.MsgBoxError(ex, System.Reflection.MethodBase.GetCurrentMethod());
+                try
+                {
+                    p.Close();
+                }
+                catch
+                {
+                }
             }
             finally
             {

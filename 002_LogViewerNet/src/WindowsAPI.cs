@@ -33,14 +33,14 @@ namespace LogViewer.Net {
       [MarshalAs(UnmanagedType.LPTStr)]
       public string lpDirectory;
       public int nShow;
-      public int hInstApp;
-      public int lpIDList;
+      public IntPtr hInstApp;
+      public IntPtr lpIDList;
       [MarshalAs(UnmanagedType.LPTStr)]
       public string lpClass;
-      public int hkeyClass;
+      public IntPtr hkeyClass;
       public uint dwHotKey;
-      public int hIcon;
-      public int hProcess;
+      public IntPtr hIcon;
+      public IntPtr hProcess;
     }
 
     [DllImport("shell32.dll", CharSet = CharSet.Auto)]

@@ -52,6 +52,8 @@ namespace LogViewer.Net
 
 		private bool frmLog_KeyDownIn;
 
+		private bool _ScrollPausedMonitoring;
+
 		private string[] _FindInfo;
 
 		private IlvPlugin _TextLineViewerPlugInInstance;
@@ -206,6 +208,8 @@ namespace LogViewer.Net
 				toolStripMenuItem.Checked = true;
 				IlvPlugin ilvPlugIn = toolStripMenuItem.Tag as IlvPlugin;
 				this._Options.TextLineViewerPlugInName = ilvPlugIn.Name;
+				// The open viewer is closed before its instance is dropped.
+				CloseTextLineViewerPlugIn();
 				this._TextLineViewerPlugInInstance = null;
 			}
 		}
@@ -239,6 +243,9 @@ namespace LogViewer.Net
 				// percent and 0 lines.
 				Status($"Indexing '{ShortFileName}' - Press Esc to cancel - {0} % Done - {0} Lines Indexed");
 				try {
+					// Monitoring is off while the file loads, so no timer tick starts a reload
+					// inside this one; finally restores it.
+					Monitoring = false;
 					ShowProgressBar(status: true);
 					if (isActiveWindow) {
 						this.Show();
@@ -264,6 +271,7 @@ namespace LogViewer.Net
 				}
 				finally {
 					ShowProgressBar(status: false);
+					Monitoring = monitoring;
 				}
 			}
 		}
@@ -285,6 +293,7 @@ namespace LogViewer.Net
 
 		private void UpdateAfterOptionsChanged(bool redrawAllChildren)
 		{
+			CloseTextLineViewerPlugIn();
 			this._TextLineViewerPlugInInstance = null;
 			SetWindowTitle();
 			_we.ComputeMaxRowMaxCol();
@@ -752,9 +761,8 @@ namespace LogViewer.Net
 				string extension = new FileInfo(fileName).Extension;
 				this._TextLineViewerPlugInInstance = _Options.PlugInManager.GetPlugInFromTypeAndExtension("LineViewer", extension.Replace(".", ""));
 				if (this._TextLineViewerPlugInInstance == null) {
-					// If no plug-in has the configured name, GetPlugIn may return null before
-					// Clone is read.
-					this._TextLineViewerPlugInInstance = _Options.PlugInManager.GetPlugIn(_Options.TextLineViewerPlugInName).Clone;
+					// If no plug-in has the configured name, the instance stays null.
+					this._TextLineViewerPlugInInstance = _Options.PlugInManager.GetPlugIn(_Options.TextLineViewerPlugInName)?.Clone;
 				}
 				else {
 					this._TextLineViewerPlugInInstance = this._TextLineViewerPlugInInstance.Clone;
@@ -953,11 +961,13 @@ namespace LogViewer.Net
 			frmMDI frmMDI = (frmMDI)MdiParent;
 			switch (e.Type) {
 				case System.Windows.Forms.ScrollEventType.EndScroll:
-					// Monitoring pauses while the thumb is dragged and resumes at EndScroll, so a
-					// file reload cannot move the view mid-drag.
-					this.Monitoring = true;
+					// Monitoring pauses while the thumb is dragged and resumes at EndScroll if the
+					// scroll paused it, so a file reload cannot move the view mid-drag.
+					this.Monitoring |= this._ScrollPausedMonitoring;
+					this._ScrollPausedMonitoring = false;
 					break;
 				default:
+					this._ScrollPausedMonitoring |= this.Monitoring;
 					this.Monitoring = false;
 					break;
 			}

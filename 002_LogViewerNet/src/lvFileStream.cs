@@ -152,9 +152,9 @@ namespace LogViewer.Net
             try
             {
                 byte[] buf = new Byte[20];
-                // This opens without FileShare.ReadWrite, so it can fail while another program is
-                // writing the file. The exception is swallowed and the result stays 0.
-                FileStream fs = new FileStream(srcFile, FileMode.Open, FileAccess.Read);
+                // FileShare.ReadWrite lets this read a file that another program is writing. Any
+                // other failure is swallowed and the result stays 0.
+                FileStream fs = new FileStream(srcFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite);
                 fs.Read(buf, 0, 20);
                 fs.Close();
 

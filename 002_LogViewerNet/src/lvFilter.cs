@@ -113,22 +113,20 @@ namespace LogViewer.Net
                     break;
 
                 case lvFilterMatchType.IronPythonPlugIn:
-                    // The plug-in is loaded only once. Execute is assigned only on that first
-                    // load, so a later switch to another type and back leaves Execute pointing at
-                    // the other type's method.
-                    if (_IronPythonPlugIn == null)
+                    // The plug-in is loaded once for its file name. The type check and Execute
+                    // are done on every call, so a switch to another type and back, or a second
+                    // validation, sees the plug-in again.
+                    if (_IronPythonPlugIn == null || _IronPythonPlugIn.FileName != this.PlugInFileName)
                     {
                         this._IronPythonPlugIn = new IronPythonPlugIn(this.PlugInFileName);
-
-                        // The plug-in is cached before the type check. After one failure, later
-                        // calls skip the check and leave Execute unchanged.
-                        if (this._IronPythonPlugIn.PlugInType.ToLower() != "filter")
-                        {
-                            throw new Exception(string.Format("ERR_5010-IronPython plug in '{0}' is not a filter", this.PlugInFileName));
-                        }
-
-                        this.Execute = ExecutePlugIn;
                     }
+
+                    if (this._IronPythonPlugIn.PlugInType.ToLower() != "filter")
+                    {
+                        throw new Exception(string.Format("ERR_5010-IronPython plug in '{0}' is not a filter", this.PlugInFileName));
+                    }
+
+                    this.Execute = ExecutePlugIn;
 
                     break;
 

@@ -18,11 +18,17 @@ namespace LogViewer.Net
         public byte[] LoadLast64K()
         {
             lvFileStream fs = new lvFileStream();
-            fs.OpenFile(_FileName, lvFileStream.ENCODING_DEFAULT);
-            byte[] buf = fs.LoadLast64K();
-            fs.CloseFile();
-
-            return buf;
+            try
+            {
+                fs.OpenFile(_FileName, lvFileStream.ENCODING_DEFAULT);
+                byte[] buf = fs.LoadLast64K();
+                return buf;
+            }
+            finally
+            {
+                // The file is closed when reading the tail throws too.
+                fs.CloseFile();
+            }
         }
 
         public bool FileChanged()

@@ -9,14 +9,14 @@ namespace LogViewer.Net
     public class lvZipManager
     {
         /// <summary>
-        /// Creating a SharpZipLib type fails when the assembly cannot be loaded, which is how its
-        /// presence is probed.
+        /// Loading a SharpZipLib type by name fails when the assembly cannot be loaded, which is how
+        /// its presence is probed; a type named in the code would fail before the try runs.
         /// </summary>
         public static bool ICSharpCodeAvailable()
         {
             try
             {
-                Crc32 crc32 = new Crc32();
+                Type.GetType("ICSharpCode.SharpZipLib.Checksum.Crc32, ICSharpCode.SharpZipLib", true);
                 return true;
             }
             catch
@@ -78,6 +78,7 @@ namespace LogViewer.Net
 
         public void ZipFile2(List<string> files, string zipFileName)
         {
+            ZipOutputStream s = null;
             try
             {
                 if (!ICSharpCodeAvailable())
@@ -86,7 +87,7 @@ namespace LogViewer.Net
                     File.Delete(zipFileName);
 
                 Crc32 crc = new Crc32();
-                ZipOutputStream s = new ZipOutputStream(File.Create(zipFileName));
+                s = new ZipOutputStream(File.Create(zipFileName));
 
                 s.SetLevel(9); // 0 - store only to 9 - means best compression
                 int cpt = 0;
@@ -96,7 +97,8 @@ namespace LogViewer.Net
                     if (File.Exists(file))
                     {
                         cpt++;
-                        FileStream fs = File.OpenRead(file);
+                        using (FileStream fs = File.OpenRead(file))
+                        {
                             // Unlike ZipFile, this reads each whole file into memory and sets the
                             // CRC itself before writing the entry.
                             byte[] buffer = new byte[fs.Length];
@@ -113,6 +115,7 @@ namespace LogViewer.Net
                             entry.Crc = crc.Value;
                             s.PutNextEntry(entry);
                             s.Write(buffer, 0, buffer.Length);
+                        }
                     }
                     else
                         throw new Exception(string.Format("Cannot find file '{0}'", file));
@@ -122,6 +125,8 @@ namespace LogViewer.Net
             }
             catch
             {
+                if (s != null)
+                    s.Close();
                 throw;
             }
         }
@@ -129,56 +134,58 @@ namespace LogViewer.Net
         public List<string> UnzipFile(string zipFilePath, string outputFolder)
         {
             List<string> lstFiles = new List<string>();
-            ZipInputStream s = new ZipInputStream(File.OpenRead(zipFilePath));
-
-            ZipEntry theEntry;
-            while ((theEntry = s.GetNextEntry()) != null)
+            using (ZipInputStream s = new ZipInputStream(File.OpenRead(zipFilePath)))
             {
-                // Entry names use forward slashes; they are converted so Path.Combine builds
-                // Windows paths.
-                string directoryName = Path.GetDirectoryName(theEntry.Name).Replace("/","\\");
-                string fileName = Path.GetFileName(theEntry.Name);
-
-                string directoryPath = Path.Combine(outputFolder, directoryName);
-                // Entries whose directory resolves outside outputFolder, for example via "..\\",
-                // are skipped without being extracted.
-                if (!IsInsideFolder(outputFolder, directoryPath))
-                    continue;
-
-                // create directory 
-                Directory.CreateDirectory(directoryPath);
-
-                // Entries that name only a directory have an empty file name and produce just the
-                // folder.
-                if (fileName != String.Empty)
+                ZipEntry theEntry;
+                while ((theEntry = s.GetNextEntry()) != null)
                 {
-                    string filePath = Path.Combine(outputFolder, theEntry.Name.Replace("/", "\\"));
-                    if (!IsInsideFolder(outputFolder, filePath))
+                    // Entry names use forward slashes; they are converted so Path.Combine builds
+                    // Windows paths.
+                    string directoryName = Path.GetDirectoryName(theEntry.Name).Replace("/","\\");
+                    string fileName = Path.GetFileName(theEntry.Name);
+
+                    string directoryPath = Path.Combine(outputFolder, directoryName);
+                    // Entries whose directory resolves outside outputFolder, for example via "..\\",
+                    // are skipped without being extracted.
+                    if (!IsInsideFolder(outputFolder, directoryPath))
                         continue;
-                    // Existing files are replaced, and every extracted path is returned to the
-                    // caller.
-                    if (File.Exists(filePath))
-                        File.Delete(filePath);
-                    lstFiles.Add(filePath);
-                        FileStream streamWriter = File.Create(filePath);
-                        int size = 16384;
-                        byte[] data = new byte[size];
-                        while (true)
+
+                    // create directory 
+                    Directory.CreateDirectory(directoryPath);
+
+                    // Entries that name only a directory have an empty file name and produce just the
+                    // folder.
+                    if (fileName != String.Empty)
+                    {
+                        string filePath = Path.Combine(outputFolder, theEntry.Name.Replace("/", "\\"));
+                        if (!IsInsideFolder(outputFolder, filePath))
+                            continue;
+                        // Existing files are replaced, and every extracted path is returned to the
+                        // caller.
+                        if (File.Exists(filePath))
+                            File.Delete(filePath);
+                        lstFiles.Add(filePath);
+                        using (FileStream streamWriter = File.Create(filePath))
                         {
-                            size = s.Read(data, 0, data.Length);
-                            if (size > 0)
+                            int size = 16384;
+                            byte[] data = new byte[size];
+                            while (true)
                             {
-                                streamWriter.Write(data, 0, size);
+                                size = s.Read(data, 0, data.Length);
+                                if (size > 0)
+                                {
+                                    streamWriter.Write(data, 0, size);
+                                }
+                                else
+                                {
+                                    break;
+                                }
                             }
-                            else
-                            {
-                                break;
-                            }
+                            streamWriter.Close();
                         }
-                        streamWriter.Close();
+                    }
                 }
             }
-            s.Close();
             return lstFiles;
         }
 

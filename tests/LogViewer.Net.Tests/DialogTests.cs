@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using LogViewer.Net;
+using LogViewer.Net.Utils;
 using Xunit;
 
 namespace LogViewer.Net.Tests
@@ -30,6 +31,11 @@ namespace LogViewer.Net.Tests
                 WhenShown<frmGotoLine>(f => { Control<TextBox>(f, "txtLineNumber").Text = "4"; ((Button)f.CancelButton).PerformClick(); });
                 Click(mdi, "goToLineToolStripMenuItem");
                 Assert.Equal(1, log.we.CurrentIndex);
+
+                // Ctrl+End in a file shorter than the page keeps its first line on the top row.
+                Raise(log, "OnKeyDown", new KeyEventArgs(Keys.End | Keys.Control));
+                Assert.Equal(0, log.we.LineOffset);
+                Assert.Equal(3, log.we.CurrentIndex);
             }
             finally
             {
@@ -132,6 +138,11 @@ namespace LogViewer.Net.Tests
                 Assert.False(f.ApplyEdits());
                 Assert.Equal("warning", f.SelectedRule.MatchString);
                 Assert.False(f.SelectedRule.RegularExpression);
+
+                // Deleting a rule above the last one, with its refused edit, keeps every other rule.
+                int count = f.lstRules.Items.Count;
+                f.DeleteRule();
+                Assert.Equal(count - 1, f.lstRules.Items.Count);
             }
             finally
             {
@@ -162,6 +173,11 @@ namespace LogViewer.Net.Tests
                 Assert.True(stayedOpen);
                 Assert.True(serve.Join(5000));
                 Assert.Equal(new[] { "served one", "served two", "" }, AllLines(ActiveLog(mdi).we.idt));
+
+                // A binary download with no Content-Length is read to its end.
+                Http http = new Http(5, true);
+                Assert.True(http.Get(ServeOnce("bytes", out serve)));
+                Assert.Equal("bytes", System.Text.Encoding.ASCII.GetString(http.Bin));
             }
             finally
             {

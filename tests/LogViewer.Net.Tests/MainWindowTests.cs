@@ -145,6 +145,32 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void ReturnShowsTheCurrentLineInTheLineViewer_AndAViewerThatCannotBeFoundIsReported()
+        {
+            string viewer = Options.TextLineViewerPlugInName;
+            frmMDI mdi = StartMainWindow(NewFile("one\ntwo\n"));
+            try
+            {
+                Raise(ActiveLog(mdi), "OnKeyPress", new KeyPressEventArgs('\r'));
+                Form shown = Application.OpenForms.Cast<Form>().Single(f => f.Name == "frmTextLineViewer" && f.Visible);
+                Assert.Equal("two", UTILS.GetControl(shown, "textBox").Text);
+                Raise(ActiveLog(mdi), "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.False(shown.Visible);
+
+                // No plug-in has the name of the options: Return says so and shows nothing.
+                Options.TextLineViewerPlugInName = "None";
+                mdi.OpenFiles(new[] { NewFile("three\n") });
+                Raise(ActiveLog(mdi), "OnKeyPress", new KeyPressEventArgs('\r'));
+                Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Name == "frmTextLineViewer" && f.Visible);
+            }
+            finally
+            {
+                Options.TextLineViewerPlugInName = viewer;
+                mdi.Close();
+            }
+        }
+
+        [Fact]
         public void CtrlClickAndCtrlShiftClickSelectTheClickedLines()
         {
             frmMDI mdi = StartMainWindow(NewFile("one\ntwo\nthree\n"));

@@ -27,6 +27,33 @@ namespace LogViewer.Net.Tests
             Assert.Equal(3, read.GetVar("New Section", "Key", 0));
             Assert.Equal(new[] { "; kept", "[Other]", "Key=other", "", "[Options]", "key=new", "Next=1", "Added=2", "", "[New Section]", "Key=3" },
                 File.ReadAllLines(fileName));
+
+            // A null string property is saved as an empty value, and the properties after it are saved too.
+            ini.SaveProperties("FileName, Section", new CIniFile(null));
+            Assert.Equal("DEFAULT", read.GetVar("Section", "default"));
+        }
+
+        [Fact]
+        public void TracingWritesItsFile_AndNeitherThrowsNorLoopsWhenItCannot()
+        {
+            string traceFile = Path.Combine(Temp, Guid.NewGuid().ToString("N") + ".trace");
+            UTILS.TraceFile = traceFile;
+            UTILS.TraceOn = true;
+            try
+            {
+                UTILS.TRACE("first entry");
+                Assert.Contains("first entry", File.ReadAllText(traceFile));
+
+                // A trace file that cannot be written, then a log that cannot be written either.
+                UTILS.TraceFile = Path.Combine(Temp, "missing folder", "trace.log");
+                Assert.False(UTILS.LogFile(Path.Combine(Temp, "missing folder", "a.log"), "text", false));
+            }
+            finally
+            {
+                UTILS.TraceOn = false;
+                UTILS.TraceFile = null;
+            }
+            Assert.Equal("", TRACER.TRACE_ERROR(new Exception("a {brace}")));
         }
 
         [Fact]

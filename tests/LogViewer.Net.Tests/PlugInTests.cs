@@ -33,6 +33,7 @@ namespace LogViewer.Net.Tests
             Assert.Equal(new[] { "error 42" }, Find(find, "error", 0, false, lines));
             Assert.Equal(new[] { "error 42" }, Find(find, @"r \d+$", 1, false, lines));
             Assert.Equal(new[] { "Disk Error" }, Find(find, "^disk", 1, true, lines));
+            Assert.Equal(new[] { "Disk Error", "all fine" }, Find(find, @"^\S+ \D", 1, true, lines));
 
             frmFindText next = new frmFindText();
             string[] history = null;
@@ -46,6 +47,7 @@ namespace LogViewer.Net.Tests
         {
             TabularFile csv = new TabularFile(NewFile(Encoding.ASCII.GetBytes("Date,Message\n"), ".csv"), true);
             Assert.True(csv.IsSupportedFile);
+            Assert.True(csv.LoadColumn());
             Assert.True(csv.SetLine("2026-12-14,\"disk, \"\"C\"\"\""));
             Assert.Equal("disk, \"C\"", csv.Columns["Message"].Value);
 
@@ -53,7 +55,10 @@ namespace LogViewer.Net.Tests
             Assert.True(tab.SetLine("x \t y"));
             Assert.Equal(new[] { "x", "y" }, tab.Columns.Values.Select(c => c.Value).ToArray());
 
-            TabularFile w3c = new TabularFile(NewFile("#Software: IIS\n#Fields: date time c-ip\n2026-12-14 10:00:00 127.0.0.1\n"), false);
+            string w3cFile = NewFile("#Software: IIS\n#Fields: date time c-ip\n2026-12-14 10:00:00 127.0.0.1\n");
+            Assert.Equal(3, new W3CLogFile(w3cFile).Columns.Count);
+            File.Open(w3cFile, FileMode.Open, FileAccess.Write, FileShare.None).Close();
+            TabularFile w3c = new TabularFile(w3cFile, false);
             Assert.True(w3c.IsWC3LogFile);
             Assert.True(w3c.SetLine("2026-12-14 10:00:00 127.0.0.1"));
             Assert.Equal("127.0.0.1", w3c.Columns["c-ip"].Value);
@@ -92,7 +97,22 @@ namespace LogViewer.Net.Tests
             COptions options = Options;
             lvFilter filter = options.Filters["Error Filter IronPython"];
             filter.PlugInFileName = Path.Combine(options.FilterPath, "ErrorFilter.py");
-            Assert.Equal(new[] { "an ERROR" }, AllLines(Index(NewFile("ok\nan ERROR\n"), 0, filter)));
+            string log = NewFile("ok\nan ERROR\n");
+            Assert.Equal(new[] { "an ERROR" }, AllLines(Index(log, 0, filter)));
+            // Switched to a simple match and back, the filter runs its script again.
+            string expression = filter.Expression;
+            filter.FilterMatchType = lvFilterMatchType.Simple;
+            filter.Expression = "ok";
+            Assert.Equal(new[] { "ok" }, AllLines(Index(log, 0, filter)));
+            filter.FilterMatchType = lvFilterMatchType.IronPythonPlugIn;
+            filter.Expression = expression;
+            Assert.Equal(new[] { "an ERROR" }, AllLines(Index(log, 0, filter)));
+
+            // A script that is not a filter is refused each time it is checked.
+            lvFilter notAFilter = new lvFilter(options) { FilterMatchType = lvFilterMatchType.IronPythonPlugIn, PlugInFileName = Path.Combine(options.PlugInsPath, "ExportAsHtml.py") };
+            string errorMessage = null;
+            Assert.False(notAFilter.IsValidFilter(ref errorMessage));
+            Assert.False(notAFilter.IsValidFilter(ref errorMessage));
 
             IronPythonPlugIn export = new IronPythonPlugIn(Path.Combine(options.PlugInsPath, "ExportAsHtml.py"));
             Assert.Equal("TextProcessor", export.PlugInType);

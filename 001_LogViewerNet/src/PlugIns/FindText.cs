@@ -56,7 +56,9 @@ namespace LogViewer.net.PlugIns
                     SearchTypeEnum.Simple : SearchTypeEnum.RegularExpression;
 
       _IgnoreCase   = _FindTextForm.chkIgnoreCase.Checked;
-      _TextToSearch = (_IgnoreCase) ?
+      // Only a simple search is lowered; a regular expression ignores case by its option, and
+      // lowering it would turn escapes such as \D or \S into their opposites.
+      _TextToSearch = (_IgnoreCase && _SearchType == SearchTypeEnum.Simple) ?
                        _FindTextForm.cboText.Text.ToLower() :
                        _FindTextForm.cboText.Text;
 

@@ -85,14 +85,15 @@ namespace LogViewer.Net.Utils
         public static MethodBase GetCallingMethod(params string[] methodsToIgnore)
         {
             MethodBase callingMethod = null;
-            // Frame 0 is this method itself, so the search starts at its caller.
+            // Frame 0 is this method itself, so the search starts at its caller. Of the
+            // constructors, only the tracer's own are passed over.
             int offset = 1;
             do
             {
                 callingMethod = new StackTrace(true).GetFrame(offset).GetMethod();
                 offset++;
             }
-            while (UTILS.IsInStringArray(methodsToIgnore, callingMethod.Name) || callingMethod.Name == ".ctor" || callingMethod.Name.ToLower() == "trace" || callingMethod.Name.ToLower() == "reportexception" || callingMethod.Name == "_Internal__Method___Tracer");
+            while (UTILS.IsInStringArray(methodsToIgnore, callingMethod.Name) || (callingMethod.Name == ".ctor" && callingMethod.DeclaringType == typeof(MethodTracer)) || callingMethod.Name.ToLower() == "trace" || callingMethod.Name.ToLower() == "reportexception" || callingMethod.Name == "_Internal__Method___Tracer");
             return callingMethod;
         }
 

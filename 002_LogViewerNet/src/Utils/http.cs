@@ -124,7 +124,7 @@ namespace LogViewer.Net.Utils
 		public bool Get(string strURL)
 		{
 			// Any failure, including a timeout or a non-success status that GetResponse throws
-			// for, makes Get return false, and here LastErrorMessage is left unset.
+			// for, makes Get return false with LastErrorMessage set.
 			try
 			{
 			this.URL=strURL;
@@ -142,7 +142,7 @@ namespace LogViewer.Net.Utils
 			objHttpWebRequest.Proxy=null;
 			
 			// The status and content properties read this response object, so they are valid only
-			// after a request that got a response.
+			// after a request that got a response; only its stream is closed.
 			objHttpWebResponse = (HttpWebResponse)objHttpWebRequest.GetResponse();
 
 			// The reader is built before the mode is checked; in binary mode it is not read and
@@ -151,13 +151,15 @@ namespace LogViewer.Net.Utils
 
 			InitReturnedData();
 				
-			// The data must be read before Close, because closing the response ends its stream.
-			objHttpWebResponse.Close();
+			// The data must be read before the stream is closed, which releases the connection.
+			objStreamReader.Close();
 			
 			return true;
 			}
-			catch (Exception) 
+			catch (Exception ex) 
 			{
+				if (objStreamReader!=null) objStreamReader.Close();
+				LastErrorMessage=ex.Message;
 				return false;
 			}
 		}
@@ -171,9 +173,16 @@ namespace LogViewer.Net.Utils
 			Stream objStream=objHttpWebResponse.GetResponseStream();
 			BinaryReader objBinary=new BinaryReader(objStream);
 			
-			// ReadBytes is given ContentLength, so the server must send a Content-Length header;
-			// without one the value is -1.
-			bytBin=objBinary.ReadBytes((int)objHttpWebResponse.ContentLength);
+			// ReadBytes is given ContentLength; without a Content-Length header the value is -1
+			// and the stream is read to its end.
+			if (objHttpWebResponse.ContentLength<0)
+			{
+				MemoryStream objAll=new MemoryStream();
+				objStream.CopyTo(objAll);
+				bytBin=objAll.ToArray();
+			}
+			else
+				bytBin=objBinary.ReadBytes((int)objHttpWebResponse.ContentLength);
 			}
 			else
 			{
@@ -233,12 +242,12 @@ namespace LogViewer.Net.Utils
 			
 			InitReturnedData();
 
-			objHttpWebResponse.Close();
+			objStreamReader.Close();
 			return true;
 			}
 			catch (Exception ex)
 			{
-				// Only Post records the exception message; Get returns false without one.
+				if (objStreamReader!=null) objStreamReader.Close();
 				LastErrorMessage=ex.Message;
 				return false;
 			}
