@@ -622,9 +622,10 @@ namespace LogViewer.Net
 					else {
 						using (new CWaitCursor(this.ParentForm)) {
 							bool flag2 = false;
-							// The upward search starts one line above the current line; from line
-							// 0 it starts at -1 and the loop body never runs.
-							for (int num2 = num; num2 >= 0; num2--) {
+							// The upward search starts one line above the current line, or at the
+							// last line when the current row is below it; from line 0 it starts at
+							// -1 and the loop body never runs.
+							for (int num2 = Math.Min(num, _we.idt.Index.Count - 1); num2 >= 0; num2--) {
 								if (num2 % 512 == 0) {
 									Status($"Searching {num2}/{_we.idt.Index.Count} - Press Esc to cancel");
 									if (this._UserCanceled) {

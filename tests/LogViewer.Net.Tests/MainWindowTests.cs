@@ -233,6 +233,11 @@ namespace LogViewer.Net.Tests
                 Assert.Equal(5, log.we.CurrentIndex);
                 Click(mdi, "findPreviousToolStripMenuItem");
                 Assert.Equal(3, log.we.CurrentIndex);
+
+                // From a row clicked below the last line, the previous match is the last one.
+                Raise(log, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 10, 300, 0));
+                Click(mdi, "findPreviousToolStripMenuItem");
+                Assert.Equal(5, log.we.CurrentIndex);
             }
             finally
             {
