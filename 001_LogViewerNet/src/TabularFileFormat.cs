@@ -37,12 +37,12 @@ namespace LogViewer.Net
     /// </summary>
     object _IsCsv = null;
     object _IsTab = null;
-    object _IsWC3LogFile = null;
+    object _IsW3CLogFile = null;
 
     public bool IsSupportedFile             {
       get
       {
-        return IsCsv || IsTab || IsWC3LogFile;
+        return IsCsv || IsTab || IsW3CLogFile;
       }
     }
 
@@ -86,15 +86,15 @@ namespace LogViewer.Net
     }
 
     // W3C
-    public bool IsWC3LogFile
+    public bool IsW3CLogFile
     {
       get
       {
-        if (_IsWC3LogFile == null)
+        if (_IsW3CLogFile == null)
         {
-          _IsWC3LogFile = LoadColumn();
+          _IsW3CLogFile = LoadColumn();
         }
-        return (bool)_IsWC3LogFile;
+        return (bool)_IsW3CLogFile;
       }
     }
 
@@ -326,12 +326,10 @@ namespace LogViewer.Net
         }
 
         // not a valid line in the textfile
-        int j = 0;
         // Any other line clears every value and returns false, so the caller can show it whole.
         foreach (string column in Columns.Keys)
         {
           Columns[column].Value = "";
-          j++;
         }
         return false;
       }

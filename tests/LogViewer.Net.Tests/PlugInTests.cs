@@ -59,7 +59,7 @@ namespace LogViewer.Net.Tests
             Assert.Equal(3, new W3CLogFile(w3cFile).Columns.Count);
             File.Open(w3cFile, FileMode.Open, FileAccess.Write, FileShare.None).Close();
             TabularFile w3c = new TabularFile(w3cFile, false);
-            Assert.True(w3c.IsWC3LogFile);
+            Assert.True(w3c.IsW3CLogFile);
             Assert.True(w3c.SetLine("2026-12-14 10:00:00 127.0.0.1"));
             Assert.Equal("127.0.0.1", w3c.Columns["c-ip"].Value);
             Assert.False(w3c.SetLine("broken line"));

@@ -65,10 +65,6 @@ namespace LogViewer.net.PlugIns
       _FindTextForm.Hide();
       
       // null means the user cancelled; otherwise the caller gets text, direction and type.
-      if (searchOptions == null)
-      {
-        return null;
-      }
       return searchOptions;
     }
 

@@ -9,11 +9,11 @@ namespace LogViewer.net.PlugIns
     /// _IniFile is created on Load, so FormClosing depends on Load having run first.
     /// </summary>
     private CIniFile         _IniFile;
-    private TabularLineViewer _W3CLogLineViewer;
+    private TabularLineViewer _TabularLineViewer;
 
-    public frmTabularLineViewer(TabularLineViewer w3CLogLineViewer)
+    public frmTabularLineViewer(TabularLineViewer tabularLineViewer)
     {
-      _W3CLogLineViewer = w3CLogLineViewer;
+      _TabularLineViewer = tabularLineViewer;
       InitializeComponent();
     }
 
@@ -31,7 +31,7 @@ namespace LogViewer.net.PlugIns
       _IniFile.SaveFormInfo(this);
       // Lets the owner drop its reference, so its next Open builds a new form instead of reusing a
       // closed one.
-      _W3CLogLineViewer.UserClosedWindow();
+      _TabularLineViewer.UserClosedWindow();
     }
 
     private void frmTabularLineViewer_Resize(object sender, EventArgs e)
