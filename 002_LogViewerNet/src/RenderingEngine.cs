@@ -154,13 +154,9 @@ namespace LogViewer.Net {
             // A column range that does not fit the text makes Substring throw; the catch drops
             // only the selection background, and the text is still drawn.
             try {
-              string S1 = Selection.s1(text);
-              string S2 = Selection.s2(text);
-              string S3 = Selection.s3(text);
-
-              int leftOffSet = StringLength(S1);
-              int textWidth = StringLength(S2);
-              int rightOffSet = StringLength(S3);
+              int leftOffSet = StringLength(Selection.TextBefore(text));
+              int textWidth = StringLength(Selection.SelectedText(text));
+              int rightOffSet = StringLength(Selection.TextAfter(text));
               
               DrawRectangle(x + leftOffSet, y, textWidth, LineHeight + 1, _Options.SelectionBackGroundColor);
             }

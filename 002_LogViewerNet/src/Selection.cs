@@ -83,8 +83,8 @@ namespace LogViewer.Net.Utils {
     }
 
     /// <summary>
-    /// Columns are 1-based here: s1 and s2 subtract one from StartColumn, so a StartColumn of 0
-    /// would make s1 throw.
+    /// Columns are 1-based here: TextBefore and SelectedText subtract one from StartColumn, so a
+    /// StartColumn of 0 would make TextBefore throw.
     /// </summary>
     public bool IsValidColumnSelection {
       get { return (IsOneLine && this.StartColumn != -1 && this.StartColumn < this.EndColumn); }
@@ -95,10 +95,10 @@ namespace LogViewer.Net.Utils {
     }
 
     /// <summary>
-    /// Text before the selection. With StartColumn 3, EndColumn 5 on "abcdefg": s1 is "ab", s2 is
-    /// "cde", s3 is "fg".
+    /// Text before the selection. With StartColumn 3, EndColumn 5 on "abcdefg": TextBefore is "ab",
+    /// SelectedText is "cde", TextAfter is "fg".
     /// </summary>
-    public string s1(string text) {
+    public string TextBefore(string text) {
       return text.Substring(0, this.StartColumn - 1);
     }
 
@@ -106,11 +106,11 @@ namespace LogViewer.Net.Utils {
     /// Takes EndColumn - StartColumn + 1 characters, so EndColumn is inclusive; it throws if
     /// EndColumn runs past the text.
     /// </summary>
-    public string s2(string text) {
+    public string SelectedText(string text) {
       return text.Substring(this.StartColumn - 1, this.EndColumn - this.StartColumn + 1);
     }
 
-    public string s3(string text) {
+    public string TextAfter(string text) {
       return text.Substring(EndColumn);
     }
   }

@@ -150,13 +150,13 @@ namespace LogViewer.Net
                     UTILS.ClipBoard.SetText(GetMultiLineSelection());
                     break;
                 case LogViewer.Net.Utils.SelectionType.ONE_LINE:
-                    UTILS.ClipBoard.SetText(GetOnLineSelection());
+                    UTILS.ClipBoard.SetText(GetOneLineSelection());
                     break;
                 default:
                     break;
             }
         }
-        public string GetOnLineSelection()
+        public string GetOneLineSelection()
         {
             if (this.Selection.Type == LogViewer.Net.Utils.SelectionType.ONE_LINE)
             {
@@ -166,8 +166,7 @@ namespace LogViewer.Net
                     int i = this.Selection.EndLine - 1;
                     // EndLine is 1-based, while idt.Lines takes a 0-based index.
                     string ln = idt.Lines(i);
-                    string s1 = this.Selection.s2(ln);
-                    return s1;
+                    return this.Selection.SelectedText(ln);
                 }
             }
             // Returned for any selection type other than ONE_LINE, or when no selection is
@@ -177,7 +176,7 @@ namespace LogViewer.Net
         public string GetMultiLineSelection()
         {
             // Multi line selection
-            System.Text.StringBuilder s1CB = new System.Text.StringBuilder(16384);
+            System.Text.StringBuilder selectedText = new System.Text.StringBuilder(16384);
 
             // Every selected line gets a newline, the last one included. The result is empty when
             // nothing is selected.
@@ -187,12 +186,12 @@ namespace LogViewer.Net
                 {
                     if (this.Selection.IsIn(i + 1))
                     {
-                        s1CB.Append(idt.Lines(i));
-                        s1CB.Append(Environment.NewLine);
+                        selectedText.Append(idt.Lines(i));
+                        selectedText.Append(Environment.NewLine);
                     }
                 }
             }
-            return s1CB.ToString();
+            return selectedText.ToString();
         }
 
         public LogViewer.Net.Utils.Selection Selection
