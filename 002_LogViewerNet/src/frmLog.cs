@@ -81,7 +81,7 @@ namespace LogViewer.Net
 
 		private System.Windows.Forms.ToolStripMenuItem selectEndLineToolStripMenuItem;
 
-		private System.Windows.Forms.ToolStripMenuItem clearSeleToolStripMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem clearSelectionToolStripMenuItem;
 
 		private System.Windows.Forms.ToolStripSeparator toolStripMenuItem2;
 
@@ -111,8 +111,7 @@ namespace LogViewer.Net
 				// The designer timers are created in InitializeComponent, so this null check skips
 				// the parent update while the constructor sets Loading before the form is built.
 				if (tmrBackGroundAction != null) {
-					frmMDI frmMDI = (frmMDI)MdiParent;
-					frmMDI.Loading = _Loading;
+					MDI.Loading = _Loading;
 				}
 			}
 		}
@@ -302,15 +301,13 @@ namespace LogViewer.Net
 			PopulateFilterComboBox();
 			_we.ResetRenderingEngine();
 			if (redrawAllChildren) {
-				frmMDI frmMDI = (frmMDI)MdiParent;
-				frmMDI.RedrawAllChildren(check_IfNeededToRecomputeMaxCol: false);
+				MDI.RedrawAllChildren(check_IfNeededToRecomputeMaxCol: false);
 			}
 		}
 
 		private void PopulateFilterComboBox()
 		{
-			frmMDI frmMDI = (frmMDI)MdiParent;
-			this._Options.Filters.Populate(frmMDI.CboFilters, this.SelectedFilter);
+			this._Options.Filters.Populate(MDI.CboFilters, this.SelectedFilter);
 		}
 
 		private void SetWindowTitle()
@@ -350,11 +347,7 @@ namespace LogViewer.Net
 
 		public void Status(string m)
 		{
-			int num = 1;
-			int num2 = num;
-			if (num2 == 1) {
-				this.toolStripStatusLabel1.Text = m;
-			}
+			this.toolStripStatusLabel1.Text = m;
 			UTILS.DoEvents();
 		}
 
@@ -375,9 +368,9 @@ namespace LogViewer.Net
 					_we.OnResize(sender, e);
 					// One line less than the visible rows is used as the page step, so a page
 					// scroll keeps one line of context; with one row or fewer the old step stays.
-					int num = _we.MaxRow - 1;
-					if (num > 0) {
-						this.vScrollBar.LargeChange =num ;
+					int largeChange = _we.MaxRow - 1;
+					if (largeChange > 0) {
+						this.vScrollBar.LargeChange = largeChange;
 					}
 				}
 				// The keyboard box is shrunk to 1 pixel and set at the status strip edge; it only
@@ -408,8 +401,7 @@ namespace LogViewer.Net
 			if (!e.Shift) {
 				this._ShiftDown = false;
 			}
-			Keys keyCode = e.KeyCode;
-			if (keyCode != Keys.Escape) {
+			if (e.KeyCode != Keys.Escape) {
 				return;
 			}
 			this._UserCanceled = true;
@@ -558,17 +550,16 @@ namespace LogViewer.Net
 			frmOptions frmOptions = new frmOptions();
 			if (frmOptions.Open(this._Options)) {
 				_we.ShowPage();
-				frmMDI frmMDI = (frmMDI)MdiParent;
-				frmMDI.ResetFont();
+				MDI.ResetFont();
 			}
 		}
 
 		public void GotoLine()
 		{
 			frmGotoLine frmGotoLine = new frmGotoLine();
-			int num = frmGotoLine.Open();
-			if (num != -1) {
-				_we.GotoLine(num - 1);
+			int line = frmGotoLine.Open();
+			if (line != -1) {
+				_we.GotoLine(line - 1);
 			}
 		}
 
@@ -576,7 +567,7 @@ namespace LogViewer.Net
 		{
 			IlvPlugin findTextPlugIn = this._Options.FindTextPlugIn;
 			this._UserCanceled = false;
-			int num = _we.CurrentIndex;
+			int startIndex = _we.CurrentIndex;
 			// The first search or an explicit ask opens the find dialog; a repeat search reuses
 			// the stored criteria and starts one line past the current line.
 			if (this._FindInfo == null || dir == FIND_DIRECTION.ASK_USER) {
@@ -586,18 +577,18 @@ namespace LogViewer.Net
 			}
 			else if (dir == FIND_DIRECTION.NEXT) {
 				this._FindInfo[1] = "down";
-				num++;
+				startIndex++;
 			}
 			else {
 				this._FindInfo[1] = "up";
-				num--;
+				startIndex--;
 			}
 			if (this._FindInfo != null) {
 				try {
 					if (this._FindInfo[1] == "down") {
 						using (new CWaitCursor(ParentForm)) {
-							bool flag = false;
-							for (int i = num; i < _we.idt.Index.Count; i++) {
+							bool found = false;
+							for (int i = startIndex; i < _we.idt.Index.Count; i++) {
 								// Status and cancel are checked every 512 lines, since each Status
 								// call pumps messages; Esc is seen only at those points.
 								if (i % 512 == 0) {
@@ -609,11 +600,11 @@ namespace LogViewer.Net
 								}
 								if (findTextPlugIn.Execute(_we.idt.Lines(i))) {
 									_we.GotoLine(i);
-									flag = true;
+									found = true;
 									break;
 								}
 							}
-							if (!flag) {
+							if (!found) {
 								UTILS.MsgBox("Text not found");
 							}
 
@@ -621,24 +612,24 @@ namespace LogViewer.Net
 					}
 					else {
 						using (new CWaitCursor(this.ParentForm)) {
-							bool flag2 = false;
+							bool found = false;
 							// The upward search starts one line above the current line, or at the
 							// last line when the current row is below it; from line 0 it starts at
 							// -1 and the loop body never runs.
-							for (int num2 = Math.Min(num, _we.idt.Index.Count - 1); num2 >= 0; num2--) {
-								if (num2 % 512 == 0) {
-									Status($"Searching {num2}/{_we.idt.Index.Count} - Press Esc to cancel");
+							for (int i = Math.Min(startIndex, _we.idt.Index.Count - 1); i >= 0; i--) {
+								if (i % 512 == 0) {
+									Status($"Searching {i}/{_we.idt.Index.Count} - Press Esc to cancel");
 									if (this._UserCanceled) {
 										break;
 									}
 								}
-								if (findTextPlugIn.Execute(_we.idt.Lines(num2))) {
-									_we.GotoLine(num2);
-									flag2 = true;
+								if (findTextPlugIn.Execute(_we.idt.Lines(i))) {
+									_we.GotoLine(i);
+									found = true;
 									break;
 								}
 							}
-							if (!flag2) {
+							if (!found) {
 								UTILS.MsgBox("Text not found");
 							}
 						}
@@ -693,12 +684,10 @@ namespace LogViewer.Net
 			// A wheel notch is turned into one simulated Up or Down key press, so it scrolls one
 			// line whatever the delta size.
 			if (e.Delta > 0) {
-				KeyEventArgs keyEventArgs = new KeyEventArgs(Keys.Up);
-				frmLog_KeyDown(sender, keyEventArgs);
+				frmLog_KeyDown(sender, new KeyEventArgs(Keys.Up));
 			}
 			else {
-				KeyEventArgs keyEventArgs2 = new KeyEventArgs(Keys.Down);
-				frmLog_KeyDown(sender, keyEventArgs2);
+				frmLog_KeyDown(sender, new KeyEventArgs(Keys.Down));
 			}
 		}
 
@@ -715,12 +704,10 @@ namespace LogViewer.Net
 				Program.AddDebugMessage($"[{e.X},{e.Y}][{e.Button}]  ");
 				if (this._CtrlDown) {
 					if (this._ShiftDown) {
-						int selectedLineFromMousePosition = _we.GetSelectedLineFromMousePosition(e.Y);
-						SelectEndLine(selectedLineFromMousePosition);
+						SelectEndLine(_we.GetSelectedLineFromMousePosition(e.Y));
 					}
 					else {
-						int selectedLineFromMousePosition2 = _we.GetSelectedLineFromMousePosition(e.Y);
-						SelectStartLine(selectedLineFromMousePosition2);
+						SelectStartLine(_we.GetSelectedLineFromMousePosition(e.Y));
 					}					
 				}
 				else {
@@ -742,8 +729,7 @@ namespace LogViewer.Net
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop)) {
 				string[] fileNames = (string[])e.Data.GetData(DataFormats.FileDrop);
-				frmMDI frmMDI = (frmMDI)MdiParent;
-				frmMDI.OpenFiles(fileNames);
+				MDI.OpenFiles(fileNames);
 			}
 		}
 
@@ -774,8 +760,7 @@ namespace LogViewer.Net
 
 		private void frmLog_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			char keyChar = e.KeyChar;
-			if (keyChar != '\r') {
+			if (e.KeyChar != '\r') {
 				return;
 			}
 			// Return toggles the line viewer: it closes it when open, otherwise it opens it on the
@@ -838,7 +823,7 @@ namespace LogViewer.Net
 		{
 			if (MDI.UIAllowRefresh && _we != null) {
 				bool monitoring = Monitoring;
-				bool flag = false;
+				bool reloaded = false;
 				try {
 					// Monitoring is switched off during the check so the timers cannot tick again
 					// while DoEvents runs in ReLoadFile; the previous state comes back in finally.
@@ -852,11 +837,11 @@ namespace LogViewer.Net
 							// Only the active window is brought to front during reload; the active
 							// child is saved and restored around the reload.
 							ReLoadFile(false, ParentForm.ActiveMdiChild == this);
-							flag = true;
+							reloaded = true;
 							break;
 						case FileChangeDetectedType.Increased:
 							ReLoadFile(true, ParentForm.ActiveMdiChild == this);
-							flag = true;
+							reloaded = true;
 							break;
 						case FileChangeDetectedType.None:
 							break;
@@ -864,7 +849,7 @@ namespace LogViewer.Net
 				}
 				finally {
 					Monitoring = monitoring;
-					if (flag) {
+					if (reloaded) {
 						RefreshMDIUI();
 					}
 					MDI.RestoreActiveWindow();
@@ -879,16 +864,14 @@ namespace LogViewer.Net
 
 		private void RefreshMDIUI()
 		{
-			frmMDI frmMDI = (frmMDI)MdiParent;
-			if (frmMDI.ActiveMdiChild == this) {
-				frmMDI.ResetUIForfrmLogChild(this);
+			if (MDI.ActiveMdiChild == this) {
+				MDI.ResetUIForfrmLogChild(this);
 			}
 		}
 
 		private void RefreshStartStopIcon()
 		{
-			frmMDI frmMDI = (frmMDI)MdiParent;
-			frmMDI.RefreshStartStopIcon(this);
+			MDI.RefreshStartStopIcon(this);
 		}
 
 		private void frmLog_FormClosing(object sender, FormClosingEventArgs e)
@@ -906,11 +889,10 @@ namespace LogViewer.Net
 
 		private void tmrBackGroundAction_Tick(object sender, EventArgs e)
 		{
-			string backGroundAction = _BackGroundAction;
-			if (backGroundAction != null) {
+			if (_BackGroundAction != null) {
 				// Only the "CloseForm" action is handled; any other value is ignored and left in
 				// place.
-				if (!(backGroundAction == "CloseForm")) {
+				if (_BackGroundAction != "CloseForm") {
 					return;
 				}
 				Close();
@@ -924,12 +906,11 @@ namespace LogViewer.Net
 
 		private frmMDI MDI {
 			get {
-				var MDI = (frmMDI)MdiParent;
-				return MDI;
+				return (frmMDI)MdiParent;
 			}
 		}
 
-		private void clearSeleToolStripMenuItem_Click(object sender, EventArgs e)
+		private void clearSelectionToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			MDI.clearSelectionToolStripMenuItem_Click(sender, e);
 		}
@@ -959,7 +940,6 @@ namespace LogViewer.Net
 
 		private void vScrollBar_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
 		{
-			frmMDI frmMDI = (frmMDI)MdiParent;
 			switch (e.Type) {
 				case System.Windows.Forms.ScrollEventType.EndScroll:
 					// Monitoring pauses while the thumb is dragged and resumes at EndScroll if the
@@ -979,7 +959,7 @@ namespace LogViewer.Net
         {
             // _Encoding is handed to the WinEngine constructor, so a change takes effect only
             // through the full reload that follows.
-            this._Encoding = -1;
+            this._Encoding = lvFileStream.ENCODING_UNICODE;
             ReLoadFile(false, true);
             this.ReDraw(true);
         }
@@ -1016,7 +996,7 @@ namespace LogViewer.Net
 			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
 			this.selectStartLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.selectEndLineToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.clearSeleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.clearSelectionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripSeparator();
 			this.textLineViewerPlugInsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.plugInDummyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1098,7 +1078,7 @@ namespace LogViewer.Net
 				this.toolStripMenuItem1,
 				this.selectStartLineToolStripMenuItem,
 				this.selectEndLineToolStripMenuItem,
-				this.clearSeleToolStripMenuItem,
+				this.clearSelectionToolStripMenuItem,
 				this.toolStripMenuItem2,
 				this.textLineViewerPlugInsToolStripMenuItem,
 				this.textProcessorPlugInsToolStripMenuItem,
@@ -1135,12 +1115,12 @@ namespace LogViewer.Net
 			this.selectEndLineToolStripMenuItem.Text = "Select End Line";
 			this.selectEndLineToolStripMenuItem.Click += new System.EventHandler(this.selectEndLineToolStripMenuItem_Click);
 			// 
-			// clearSeleToolStripMenuItem
+			// clearSelectionToolStripMenuItem
 			// 
-			this.clearSeleToolStripMenuItem.Name = "clearSeleToolStripMenuItem";
-			this.clearSeleToolStripMenuItem.Size = new System.Drawing.Size(270, 24);
-			this.clearSeleToolStripMenuItem.Text = "Clear Selection";
-			this.clearSeleToolStripMenuItem.Click += new System.EventHandler(this.clearSeleToolStripMenuItem_Click);
+			this.clearSelectionToolStripMenuItem.Name = "clearSelectionToolStripMenuItem";
+			this.clearSelectionToolStripMenuItem.Size = new System.Drawing.Size(270, 24);
+			this.clearSelectionToolStripMenuItem.Text = "Clear Selection";
+			this.clearSelectionToolStripMenuItem.Click += new System.EventHandler(this.clearSelectionToolStripMenuItem_Click);
 			// 
 			// toolStripMenuItem2
 			// 
