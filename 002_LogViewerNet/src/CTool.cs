@@ -146,7 +146,7 @@ public class CTool
             Proc.Close();
             return true;
         }
-        catch (Exception ex)
+        catch
         {
             return false;
         }

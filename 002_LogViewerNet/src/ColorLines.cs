@@ -179,8 +179,7 @@ namespace LogViewer.Net
                 {					
                     // Color.FromName does not throw for an unknown name; it returns a colour with
                     // zero ARGB values.
-                    System.Drawing.Color c = System.Drawing.Color.FromName(this.Color);
-                    return c;
+                    return System.Drawing.Color.FromName(this.Color);
                 }
             }
         }

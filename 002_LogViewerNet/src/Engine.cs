@@ -140,8 +140,7 @@ namespace LogViewer.Net
             {
                 // Converts the screen position into a zero-based line index. With offset 80 and
                 // selected row 40 the index is 119.
-                int i = this.LineOffset + this.SelectedScreenLine - 1;
-                return i;
+                return this.LineOffset + this.SelectedScreenLine - 1;
             }
         }
 
@@ -449,8 +448,7 @@ namespace LogViewer.Net
         {
             if (re)
             {
-                bool res = UTILS.QuickRegExp(line, findExpression, true);
-                return res;
+                return UTILS.QuickRegExp(line, findExpression, true);
             }
             // A plain search is a case-insensitive substring test.
             return line.ToLower().IndexOf(findExpression.ToLower()) != -1;

@@ -91,8 +91,7 @@ namespace LogViewer.Net
             {
                 // A copy re-reads and re-runs the script file, so it picks up edits on disk and
                 // starts with fresh script state.
-                IronPythonPlugIn PlugIn = new IronPythonPlugIn(this.FileName);
-                return PlugIn;
+                return new IronPythonPlugIn(this.FileName);
             }
         }
 

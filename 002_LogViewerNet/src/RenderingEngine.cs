@@ -89,13 +89,7 @@ namespace LogViewer.Net {
     /// measurement of the real glyphs.
     /// </summary>
     public int StringLength(string s) {
-      try {
-        return s.Length * FontWidth;
-      }
-      catch (Exception e) {
-        string err = e.Message;
-        throw;
-      }
+      return s.Length * FontWidth;
     }
 
     private static int MeasureDisplayStringWidth(Graphics graphics, string text, Font font) {
@@ -214,8 +208,7 @@ namespace LogViewer.Net {
 
     public int LineHeight {
       get {
-        int lh = _Font.Height;
-        return lh;
+        return _Font.Height;
       }
     }
   }

@@ -163,8 +163,6 @@ namespace LogViewer.Net
                         break;
                     }
                 }
-                string s = mb.Name;
-
                 return mb;
             }
             catch

@@ -771,12 +771,10 @@ namespace LogViewer.Net
 		{
 			try
 			{
-				object Value;
-					// Matches the member name in any letter case and includes non-public fields
-					// and properties. Any failure gives null, the same as a member whose value is
-					// null.
-					Value=o.GetType().InvokeMember(propertyName, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField | BindingFlags.GetProperty, null,o, null);
-				return Value;
+				// Matches the member name in any letter case and includes non-public fields
+				// and properties. Any failure gives null, the same as a member whose value is
+				// null.
+				return o.GetType().InvokeMember(propertyName, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField | BindingFlags.GetProperty, null,o, null);
 			}
 			catch
 			{
@@ -863,9 +861,7 @@ namespace LogViewer.Net
 		public static string Chr(byte[] b)
 		{
 			System.Text.ASCIIEncoding enc = new System.Text.ASCIIEncoding();
-			string strValue;
-			strValue = enc.GetString(b);
-			return (string)strValue;      
+			return enc.GetString(b);
 		}
 
 		public static  string GetUserOpenFile(string strTitle, string strMask)
@@ -967,9 +963,8 @@ namespace LogViewer.Net
 				System.IO.File.Copy(s,d);
 				return true;
 			}
-			catch(System.Exception f)
+			catch
 			{
-				f.ToString();
 				return false;
 			}
 		}
@@ -1034,9 +1029,9 @@ namespace LogViewer.Net
 		{
 			foreach(Control c in f.Controls)
 			{
-				object o = UTILS.GetControl(c, strName);
+				Control o = UTILS.GetControl(c, strName);
 				if(o!=null)
-					return (Control)o;
+					return o;
 			}
 			return null;
 		}
@@ -1047,9 +1042,9 @@ namespace LogViewer.Net
 				return c;
 			foreach(Control cc in c.Controls)
 			{
-				object o = UTILS.GetControl(cc, strName);
+				Control o = UTILS.GetControl(cc, strName);
 				if(o!=null)
-					return (Control)o;
+					return o;
 			}
 			return null;
 		}

@@ -69,8 +69,7 @@ namespace LogViewer.Net
                 // a repeated name makes Add throw.
                 foreach (string s in l.Split(' '))
                 {
-                    var i = new W3CLogFileColumnInfo { Index = cpt, Name = s };
-                    W3CLogFileColumnInfo info = i;
+                    W3CLogFileColumnInfo info = new W3CLogFileColumnInfo { Index = cpt, Name = s };
                     Columns.Add(info.Name, info);
                     cpt++;
                 }

@@ -148,7 +148,7 @@ namespace LogViewer.Net
 
         public static int GetFileEncoding(string srcFile)
         {
-            Int32 retval = 0;
+            Int32 retval = ENCODING_DEFAULT;
             try
             {
                 byte[] buf = new Byte[20];
@@ -160,12 +160,11 @@ namespace LogViewer.Net
 
                 if (buf[0] == 0xFF && buf[1] == 0xFE)
                 {
-                    retval = -1;    // Unicode file
+                    retval = ENCODING_UNICODE;
                 }
             }
-            catch (Exception ex)
+            catch
             {
-                string s = ex.Message;
             }
 
             return retval;

@@ -125,7 +125,7 @@ namespace LogViewer.Net
         {
             get
             {
-                return (lvFilter)this._Filters[index];
+                return this._Filters[index];
             }
         }
 

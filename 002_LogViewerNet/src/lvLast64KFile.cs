@@ -21,8 +21,7 @@ namespace LogViewer.Net
             try
             {
                 fs.OpenFile(_FileName, lvFileStream.ENCODING_DEFAULT);
-                byte[] buf = fs.LoadLast64K();
-                return buf;
+                return fs.LoadLast64K();
             }
             finally
             {

@@ -53,8 +53,7 @@ namespace LogViewer.Net
         {
             get
             {
-                lvPlugin plugin = new lvPlugin(_Type, FileName);
-                return plugin;
+                return new lvPlugin(_Type, FileName);
             }
         }
 
