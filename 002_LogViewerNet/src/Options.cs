@@ -672,7 +672,7 @@ namespace LogViewer.Net
         {
             this.SetIniFile(this.ConfigFile);
             // Installs embedded files into the data folder; false is passed through to Install.
-            new EmbdedInstaller(this).Install(false);
+            new EmbeddedInstaller(this).Install(false);
         }
     }
 }

@@ -11,10 +11,10 @@ namespace LogViewer.Net
     /// missing, or always when overRide is true. A failing file shows an error box, and
     /// installation goes on with the next file.
     /// </summary>
-    class EmbdedInstaller
+    class EmbeddedInstaller
     {
         COptions _Options ;
-        public EmbdedInstaller(COptions options)
+        public EmbeddedInstaller(COptions options)
         {
             _Options = options;
         }
