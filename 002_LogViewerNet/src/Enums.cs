@@ -8,21 +8,6 @@ namespace LogViewer.Net {
   }
 
   /// <summary>
-  /// A key press that the engine carries out (WinEngine.ExecuteBackGroundTask).
-  /// </summary>
-  public class BackGroundTask {
-    private KeyEventArgs _E;
-
-    public BackGroundTask(KeyEventArgs e) {
-      _E = e;
-    }
-
-    public KeyEventArgs E {
-      get { return _E; }
-    }
-  }
-
-  /// <summary>
   /// As flags, MEMORY_LIST (0) is the value with no bits set and cannot be tested with HasFlag.
   /// </summary>
   [FlagsAttribute]
