@@ -268,7 +268,7 @@ namespace LogViewer.Net
         //This procedure try to read a property value from an .ini file
         private bool ReadProperty(object o, string strPropertyName)
         {
-            string strPropretyValue;
+            string strPropertyValue;
             System.Type type;
             System.Reflection.PropertyInfo pi;
             int intValue;
@@ -278,13 +278,13 @@ namespace LogViewer.Net
                 pi = type.GetProperty(strPropertyName);
                 if (pi != null)
                 {
-                    strPropretyValue = GetVar(strPropertyName);
+                    strPropertyValue = GetVar(strPropertyName);
                     switch (pi.PropertyType.Name.ToLower())
                     {
                         case "int32":
                             // A missing key reads as "" and int.Parse throws, which the catch
                             // below turns into a false return with the property untouched.
-                            intValue = int.Parse(strPropretyValue);
+                            intValue = int.Parse(strPropertyValue);
                             // Minimum sanity...
                             switch (strPropertyName.ToLower())
                             {
@@ -306,10 +306,10 @@ namespace LogViewer.Net
                             pi.SetValue(o, intValue, null);
                             break;
                         case "boolean":
-                            pi.SetValue(o, bool.Parse(strPropretyValue), null);
+                            pi.SetValue(o, bool.Parse(strPropertyValue), null);
                             break;
                         case "string":
-                            pi.SetValue(o, strPropretyValue, null);
+                            pi.SetValue(o, strPropertyValue, null);
                             break;
                         // Other types are written by SaveProperty but not read back here, yet the
                         // call still returns true.

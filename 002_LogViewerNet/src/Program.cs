@@ -16,7 +16,7 @@ namespace LogViewer.Net
         [STAThread]
         static void Main()
         {
-            CommandLine _cmd = new CommandLine(System.Environment.GetCommandLineArgs());
+            CommandLine commandLine = new CommandLine(System.Environment.GetCommandLineArgs());
             // Internal tracing is turned off before any form or engine runs.
             TRACER.Options.INTERNAL_ON = false;
             // Both calls must come before the first window is created.
@@ -24,7 +24,7 @@ namespace LogViewer.Net
             Application.SetCompatibleTextRenderingDefault(false);
 
             AddDebugMessage("*** STARTING ***");
-            Application.Run(new frmMDI(_cmd));
+            Application.Run(new frmMDI(commandLine));
         }
     }
 }

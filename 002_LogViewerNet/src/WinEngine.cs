@@ -268,37 +268,37 @@ namespace LogViewer.Net
                 return;
             }
 
-            string s1 = "";
+            string selection = "";
             if (this.Selection.IsDefined)
             {
                 if (this.Selection.IsOneLine)
                 {
-                    s1 = string.Format("{0}-[{1}/{2}]", this.Selection.StartLine, this.Selection.StartColumn, this.Selection.EndColumn);
+                    selection = string.Format("{0}-[{1}/{2}]", this.Selection.StartLine, this.Selection.StartColumn, this.Selection.EndColumn);
                 }
                 else
                 {
-                    s1 = string.Format("{0}:{1}[{2}]", this.Selection.StartLine, this.Selection.EndLine, this.Selection.EndLine - this.Selection.StartLine);
+                    selection = string.Format("{0}:{1}[{2}]", this.Selection.StartLine, this.Selection.EndLine, this.Selection.EndLine - this.Selection.StartLine);
                 }
             }
 
             // Placeholders are out of order on purpose to match the arguments: {2} is ColOffset
             // and {3} is the length.
-            string s2 = "Line:{0}/{1}, Len:{3}, HScroll:{2}";
-            string str = string.Format(s2, LineOffset + SelectedScreenLine, idt.Index.Count, ColOffset, cl.Length);
+            string format = "Line:{0}/{1}, Len:{3}, HScroll:{2}";
+            string info = string.Format(format, LineOffset + SelectedScreenLine, idt.Index.Count, ColOffset, cl.Length);
             if (idt.Bookmarks.Count>0)
             {
-                str += string.Format(", Bookmarks:{0}", idt.Bookmarks.Count);
+                info += string.Format(", Bookmarks:{0}", idt.Bookmarks.Count);
             }
-            if (s1.Length > 0)
+            if (selection.Length > 0)
             {
-                str += string.Format(", Selection:{0}", s1);
+                info += string.Format(", Selection:{0}", selection);
             }
-            str += string.Format(", Index Time:{0}", idt.LoadIndexTime);
+            info += string.Format(", Index Time:{0}", idt.LoadIndexTime);
 
             // The callback is optional and may be null.
             if (_OnShowUserInfo!=null)
             {
-                _OnShowUserInfo(str);
+                _OnShowUserInfo(info);
             }
         }
 
