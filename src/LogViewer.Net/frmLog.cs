@@ -410,8 +410,9 @@ namespace LogViewer.Net
 		private void frmLog_KeyDown(object sender, KeyEventArgs e)
 		{
 			// This flag blocks re-entry, since DoEvents calls made while a key is handled can
-			// deliver further key or wheel events.
-			if (!this.frmLog_KeyDownIn) {
+			// deliver further key or wheel events; a key that comes before ReLoadFile has made
+			// the engine does nothing.
+			if (!this.frmLog_KeyDownIn && this._we != null) {
 				try {
 					this.frmLog_KeyDownIn = true;
 					if (e.Control) {
@@ -760,7 +761,7 @@ namespace LogViewer.Net
 
 		private void frmLog_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar != '\r') {
+			if (e.KeyChar != '\r' || this._we == null) {
 				return;
 			}
 			// Return toggles the line viewer: it closes it when open, otherwise it opens it on the

@@ -103,6 +103,39 @@ namespace LogViewer.Net.Tests
         }
 
         [Fact]
+        public void KeysPressedWhileALogWindowOpens_BeforeItsEngineExists_DoNothing()
+        {
+            frmMDI mdi = StartMainWindow(NewFile("one\n"));
+            try
+            {
+                bool pressed = false;
+                EventHandler keys = delegate
+                {
+                    // Esc, Return and a wheel notch as the new window is shown, before ReLoadFile makes its engine.
+                    frmLog opening = ActiveLog(mdi);
+                    if (opening.we == null)
+                    {
+                        pressed = true;
+                        Raise(opening, "OnKeyDown", new KeyEventArgs(Keys.Escape));
+                        Raise(opening, "OnKeyUp", new KeyEventArgs(Keys.Escape));
+                        Raise(opening, "OnKeyPress", new KeyPressEventArgs('\r'));
+                        Raise(opening, "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 120));
+                    }
+                };
+                mdi.MdiChildActivate += keys;
+                mdi.OpenFiles(new[] { NewFile("two\n") });
+                mdi.MdiChildActivate -= keys;
+                Assert.True(pressed);
+                Assert.Equal(2, mdi.MdiChildren.Length);
+                Assert.Equal(new[] { "two" }, AllLines(ActiveLog(mdi).we.idt));
+            }
+            finally
+            {
+                mdi.Close();
+            }
+        }
+
+        [Fact]
         public void OpensTheFilesDroppedOnTheMainWindowOrOnALogWindow()
         {
             frmMDI mdi = StartMainWindow(NewFile("first\n"));
